@@ -1,0 +1,5 @@
+using Taltero.FS2012.Common;
+
+namespace Taltero.FS2012.Common
+{
+}
