@@ -9,5 +9,15 @@ namespace Taltero.FS2012.Common.Log
 		ERROR = 1,
 		OPERATION = 2,
 		PERFORMANCE = 3,
+
+		// The same four kinds under the names the IO engine (002) and the forms (008) write.
+		Normal = NORMAL,
+		Error = ERROR,
+		Filter = OPERATION,
+		None = NORMAL,
+		INFO = NORMAL,
+		ERR = ERROR,
+		SYS = OPERATION,
+		FILE_LOG = OPERATION,
 	}
 }
