@@ -1319,8 +1319,8 @@ namespace Taltero.FS2012.Common.Util
 
                 ProductDefaultType mwdt1 = new ProductDefaultType();
                 mwdt1.LicenseKey = GetEncStringFromDecString(key, EnumEncKeyType.TripleDES, true);
-                byte[] bx1 = GetEncByteFromDecData(mwdt1, EnumEncKeyType.TripleDES, true);
-                string bx12 = Convert.ToBase64String(bx1);
+                byte[] bx2 = GetEncByteFromDecData(mwdt1, EnumEncKeyType.TripleDES, true);
+                string bx12 = Convert.ToBase64String(bx2);
                 regKey.SetValue(keyName, bx12);
                 return true;
             }

@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
+using ICSharpCode.SharpZipLib;
 
 namespace Taltero.FS2012.Common.Util
 {

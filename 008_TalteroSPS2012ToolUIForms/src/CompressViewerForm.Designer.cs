@@ -191,9 +191,9 @@ namespace Taltero.SPS2012.Tool.UI.Forms
         {
             try
             {
-                Taltero.FS2012.Common.Util.ZipFile zipFile = new Taltero.FS2012.Common.Util.ZipFile(path);
+                ICSharpCode.SharpZipLib.Zip.ZipFile zipFile = new ICSharpCode.SharpZipLib.Zip.ZipFile(path);
 
-                foreach (Taltero.FS2012.Common.Util.ZipEntry zipentry in zipFile)
+                foreach (ICSharpCode.SharpZipLib.Zip.ZipEntry zipentry in zipFile)
                 {
                     dgvMain.Rows.Add(new object[] { zipentry.Name, zipentry.Size, zipentry.CompressedSize, zipentry.DateTime.ToString("yyyy-MM-dd HH:mm:ss"), zipentry.IsFile ? "파일" : "디렉터리" });
                 }

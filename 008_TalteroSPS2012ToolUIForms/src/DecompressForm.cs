@@ -47,7 +47,7 @@ namespace Taltero.SPS2012.Tool.UI.Forms
 				if (flag)
 				{
 					System.IO.FileInfo fileInfo = new System.IO.FileInfo(path);
-					Taltero.FS2012.Common.Util.ZipFile zipFile = new Taltero.FS2012.Common.Util.ZipFile(path);
+					ICSharpCode.SharpZipLib.Zip.ZipFile zipFile = new ICSharpCode.SharpZipLib.Zip.ZipFile(path);
 					string tail = zipFile.Size.ToString();
 					string extension = fileInfo.Extension;
 					// Only the exact lowercase ".fnz" extension is extracted; other files, or a

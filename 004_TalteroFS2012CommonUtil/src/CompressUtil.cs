@@ -1,0 +1,47 @@
+using System.IO;
+using ICSharpCode.SharpZipLib.Zip;
+
+namespace Taltero.FS2012.Common.Util
+{
+    /// <summary>
+    /// .fnz archives: zip files whose entries start with the packed folder's own name.
+    /// </summary>
+    public static class CompressUtil
+    {
+        /// <summary>
+        /// Packs directory, its subfolders and files, into targetDirectory\fileName + extension
+        /// (fileName may be a full path).
+        /// </summary>
+        public static void SaveAsCompressedDirectory(string directory, string targetDirectory, string fileName, string extension)
+        {
+            using (ZipFile zipFile = ZipFile.Create(Path.Combine(targetDirectory, fileName + extension)))
+            {
+                zipFile.NameTransform = new ZipNameTransform(Path.GetDirectoryName(directory));
+                zipFile.BeginUpdate();
+                zipFile.AddDirectory(directory);
+                foreach (string subDirectory in Directory.GetDirectories(directory, "*", SearchOption.AllDirectories))
+                {
+                    zipFile.AddDirectory(subDirectory);
+                }
+                foreach (string file in Directory.GetFiles(directory, "*", SearchOption.AllDirectories))
+                {
+                    zipFile.Add(file);
+                }
+                zipFile.CommitUpdate();
+            }
+        }
+
+        /// <summary>
+        /// Extracts the archive into targetDirectory, counting each entry in info.Count.
+        /// </summary>
+        public static void SaveAsDecompressedDirectory(string file, string targetDirectory, DecompressDisplayInfo info)
+        {
+            FastZipEvents events = new FastZipEvents();
+            events.ProcessFile = delegate { info.Count++; };
+            events.ProcessDirectory += delegate { info.Count++; };
+            FastZip fastZip = new FastZip(events);
+            fastZip.CreateEmptyDirectories = true;
+            fastZip.ExtractZip(file, targetDirectory, null);
+        }
+    }
+}
