@@ -35,7 +35,17 @@ namespace Taltero.FS2012.Common
         [DisplayText(new string[]{"Tool.DisplaySource.WorkState.ExecuteComplete",
                                 "Tool.DisplayTarget.WorkState.ExecuteComplete"
         }, ResourceType.Common)]
-        ExecuteComplete
+        ExecuteComplete,
+
+        // Other names the code sets and reads for the same five states.
+        STAND_BY = Ready, Standby = Ready, NotRunning = Ready,
+        ANALYSIS = Analysis, Analysising = Analysis,
+        AnalysisComplate = AnalysisComplete, ANALYSIS_END = AnalysisComplete, Finish = AnalysisComplete, Complete = AnalysisComplete,
+        EXECUTING = Execute, Working = Execute, RUNNING = Execute,
+        ExecuteComplate = ExecuteComplete, Normal = ExecuteComplete, CheckPoint = ExecuteComplete,
+        // Read in pairs meaning "running" (Working/Waiting, Working/Pausing, RUNNING/PAUSE,
+        // Analysising/WaitAnalysis): each pair covers Analysis and Execute. A pause is AWork.CheckPoint.
+        Waiting = Analysis, Pausing = Analysis, PAUSE = Analysis, WaitAnalysis = Execute
     }
 
     public enum EnumWorkType
@@ -50,7 +60,12 @@ namespace Taltero.FS2012.Common
 
         [DisplayText(new string[]{"Tool.Display.WorkType.Select"
                                    }, ResourceType.Common)]
-        Select
+        Select,
+
+        // Search and Start in MainForm name the same three modes by what they run.
+        MULTI = Multi, MultiFile = Multi,
+        SINGLE = Single, OtherProcess = Single,
+        SELECT = Select, Smart = Select, SingleFile = Select
     }
 
     /// <summary>
@@ -81,7 +96,14 @@ namespace Taltero.FS2012.Common
 
         [DisplayText(new string[]{"Tool.Function.Target.All"
                                          }, ResourceType.Common)]
-        All
+        All,
+
+        // Names the IO functions and RuleIO.TargetCheck use, by the items each function handles.
+        File = OnlyFile,
+        Directory = OnlyDirectory, Folder = OnlyDirectory, 입력폴더 = OnlyDirectory,
+        Both = FileWithDirectory, IO = FileWithDirectory, 출력폴더 = FileWithDirectory,
+        // RuleIO.TargetCheck accepts Registry for every item and Drive for none.
+        Registry = InnerCommon, Drive = DynamicScript
     }
 
     /// <summary>
@@ -94,7 +116,11 @@ namespace Taltero.FS2012.Common
         IOType,
 
         [DisplayText(new string[]{"Rule.layout.RuleDest.DynamicScript"}, ResourceType.Common)]
-        DynamicScript = 2
+        DynamicScript = 2,
+
+        // Set by the seeded rules and RuleForm; WorkIO reads SOURCE, AWork and ARule the declared names.
+        Soruce = IOType, SOURCE = IOType, FileOnly = IOType,
+        Target = DynamicScript, Script = DynamicScript
     }
 
     /// <summary>
@@ -117,7 +143,11 @@ namespace Taltero.FS2012.Common
         [DisplayText(new string[]{
                                  "Action.layout.AcitonSyncType.Compress"
                                       }, ResourceType.Common)]
-        Compress = 4
+        Compress = 4,
+
+        // Renames run at once during analysis; compressions are packed in Execute.
+        IMMEDIATE = Rename, Create = Rename, IO = Rename,
+        COMPLESSION = Compress, Zip = Compress, Action = Compress
     }
 
     /// <summary>
@@ -133,7 +163,9 @@ namespace Taltero.FS2012.Common
         [DisplayText(new string[]{
                                  "Action.layout.DefaultActionType.Move"
                                       }, ResourceType.Common)]
-        Move =2
+        Move =2,
+
+        COPY = Copy, MOVE = Move
     }
 
     /// <summary>

@@ -9,13 +9,16 @@ namespace Taltero.SPS2012.Tool.UI.Common
         C = 0,
         R = 1,
         U = 2,
-        D = 3
+        D = 3,
+
+        Create = C, Read = R, ReadOnly = R, Readonly = R, Update = U, Modify = U
     }
 
     public enum EnumButtonType
     {
         YesNo = 0,
         YesNoCancel = 1,
+        YESNO = YesNo, YesAndNo = YesNo
     }
 
     /// <summary>
