@@ -271,4 +271,32 @@ namespace Taltero.FS2012.Common
 
         int CustomCount { get; set; }
     }
+
+    /// <summary>
+    /// Marks the file-system functions; OptionManager.CurrentType defaults to it.
+    /// </summary>
+    public interface IIO { }
+
+    /// <summary>
+    /// Marks the functions offered with every current type.
+    /// </summary>
+    public interface ICommon { }
+
+    public interface IActionCommon : ICommon { }
+
+    public interface IArgumentCommon : ICommon { }
+
+    public interface IConditionCommon : ICommon { }
+
+    public interface IArgumentIO : IIO { }
+
+    /// <summary>
+    /// An argument whose choices come from the rule option lists.
+    /// </summary>
+    public interface IOptionArgument { }
+
+    /// <summary>
+    /// An item of the rule option lists.
+    /// </summary>
+    public interface IRuleOption { }
 }
