@@ -17,7 +17,7 @@ using Taltero.SPS2012.Tool.UI.Forms.Properties;
 using Taltero.FS2012.Common.IO;
 using Taltero.FS2012.Common.Util;
 using Taltero.FS2012.Common.Log;
-using Taltero.FS2012.Common.WINAPI;
+using static Taltero.FS2012.Common.WINAPI;
 using Taltero.SPS2012.Tool.Plugins;
 using System.Drawing;
 using System.Text;
