@@ -143,11 +143,11 @@ namespace Taltero.FS2012.Common
             }
             else if (m_CurrentColture == "ja-JP")
             {
-                m_LangIndex = 1;
+                m_LangIndex = 2;
             }
             else if (m_CurrentColture == "en-US")
             {
-                m_LangIndex = 2;
+                m_LangIndex = 1;
             }
             else if (m_CurrentColture == "zh-CN")
             {
@@ -192,8 +192,7 @@ namespace Taltero.FS2012.Common
         {
 
             get { return m_LangIndex; }
-            // This index order swaps 1 and 2 (en-US, ja-JP) compared with the constructor, which
-            // maps ja-JP to 1. Values outside 0-4 change the index but keep the culture.
+            // Values outside 0-4 change the index but keep the culture.
             set
             {
                 switch (value)
