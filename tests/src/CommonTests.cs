@@ -1,0 +1,70 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Taltero.FS2012.Common;
+using Xunit;
+
+public class CommonTests
+{
+    [Fact]
+    public void OptionManager_LoadsAndOptionsXmlRoundTrips()
+    {
+        OptionManager options = OptionManager.Instance;
+        Assert.True(File.Exists(Path.Combine(Application.StartupPath, "Options.xml")));
+        Assert.Equal(typeof(IIO), options.CurrentType);
+        try
+        {
+            var changed = OptionManager.DeSerialize();
+            changed.LangIndex = 1;
+            changed.WorkType = EnumWorkType.Single;
+            changed.DefaultActionType = EnumDefaultActionType.Move;
+            changed.UsingList.Add(new FKeyValuePair<string, bool>("System.Net", true));
+            changed.Serialize();
+
+            var loaded = OptionManager.DeSerialize();
+            Assert.Equal(1, loaded.LangIndex);
+            Assert.Equal("en-US", loaded.CurrentCulture);
+            Assert.Equal(EnumWorkType.OtherProcess, loaded.WorkType);
+            Assert.Equal(EnumDefaultActionType.MOVE, loaded.DefaultActionType);
+            Assert.Equal("System.Net", loaded.UsingList.Last().Key);
+            Assert.Equal(typeof(IIO), loaded.CurrentType);
+        }
+        finally
+        {
+            options.Serialize();
+        }
+    }
+
+    [Fact]
+    public void LangIndex_FromCultureGivesTheSameCultureBack()
+    {
+        CultureInfo before = Thread.CurrentThread.CurrentCulture;
+        try
+        {
+            foreach (string culture in new[] { "ko-KR", "en-US", "ja-JP", "zh-CN", "fr-FR" })
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
+                var options = new OptionManager();
+                options.LangIndex = options.LangIndex;
+                Assert.Equal(culture, options.CurrentCulture);
+            }
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = before;
+        }
+    }
+
+    // 007/OptionManager offers the conditions and actions that implement CurrentType or ICommon.
+    [Fact]
+    public void EveryConditionAndActionOfTheStartupFolderIsOffered()
+    {
+        var functions = OptionManager.GetRefAssemblies().SelectMany(a => a.GetTypes())
+            .Where(t => t.IsSubclassOf(typeof(ARuleFunction)) && !t.IsAbstract).ToList();
+        Assert.Contains(typeof(ConditionDynamicAlways), functions);
+        Assert.All(functions, t => Assert.True(t.GetInterfaces().Contains(OptionManager.Instance.CurrentType) || t.GetInterfaces().Contains(typeof(ICommon)), t.Name));
+    }
+}
