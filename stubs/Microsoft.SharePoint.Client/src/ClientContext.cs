@@ -29,7 +29,7 @@ namespace Microsoft.SharePoint.Client
     {
         public const string FolderVariable = "TALTERO_SHAREPOINT_FOLDER";
 
-        private readonly List<ClientObjectCollection> pending = new List<ClientObjectCollection>();
+        private readonly List<Action> pending = new List<Action>();
 
         public ClientContext(string webFullUrl)
         {
@@ -42,18 +42,18 @@ namespace Microsoft.SharePoint.Client
 
         public Web Web { get; private set; }
 
-        public void Load<T>(T clientObject) where T : ClientObjectCollection
+        public void Load<T>(ClientObjectCollection<T> clientObject) where T : class
         {
-            pending.Add(clientObject);
+            pending.Add(clientObject.Fill);
         }
 
         public void ExecuteQuery()
         {
-            List<ClientObjectCollection> query = pending.ToList();
+            List<Action> query = pending.ToList();
             pending.Clear();
-            foreach (ClientObjectCollection item in query)
+            foreach (Action fill in query)
             {
-                item.Fill();
+                fill();
             }
         }
 
@@ -84,20 +84,29 @@ namespace Microsoft.SharePoint.Client
     }
 
     /// <summary>
-    /// A collection is read only after it was loaded and the query executed.
+    /// The items the subfolders of a site stand for, readable once loaded and the query executed.
     /// </summary>
-    public abstract class ClientObjectCollection
+    public abstract class ClientObjectCollection<T> : IEnumerable<T> where T : class
     {
-        internal abstract void Fill();
-    }
+        private readonly Web parent;
 
-    public abstract class ClientObjectCollection<T> : ClientObjectCollection, IEnumerable<T>
-    {
         private List<T> items;
 
-        protected void SetItems(IEnumerable<T> loaded)
+        internal ClientObjectCollection(Web parent)
         {
-            items = loaded.ToList();
+            this.parent = parent;
+        }
+
+        /// <summary>
+        /// The item a subfolder stands for, or null.
+        /// </summary>
+        internal abstract T ItemOf(Web parent, DirectoryInfo folder);
+
+        internal void Fill()
+        {
+            items = (from folder in new DirectoryInfo(ClientContext.FolderOf(parent.ServerRelativeUrl)).GetDirectories()
+                     orderby folder.Name
+                     select ItemOf(parent, folder)).Where(item => item != null).ToList();
         }
 
         public IEnumerator<T> GetEnumerator()
@@ -143,37 +152,25 @@ namespace Microsoft.SharePoint.Client
 
     public class WebCollection : ClientObjectCollection<Web>
     {
-        private readonly Web parent;
-
-        internal WebCollection(Web parent)
+        internal WebCollection(Web parent) : base(parent)
         {
-            this.parent = parent;
         }
 
-        internal override void Fill()
+        internal override Web ItemOf(Web parent, DirectoryInfo folder)
         {
-            SetItems(from folder in new DirectoryInfo(ClientContext.FolderOf(parent.ServerRelativeUrl)).GetDirectories()
-                     where ClientContext.IsWeb(folder)
-                     orderby folder.Name
-                     select new Web(parent.UrlOf(folder.Name), folder.Name));
+            return ClientContext.IsWeb(folder) ? new Web(parent.UrlOf(folder.Name), folder.Name) : null;
         }
     }
 
     public class ListCollection : ClientObjectCollection<List>
     {
-        private readonly Web parent;
-
-        internal ListCollection(Web parent)
+        internal ListCollection(Web parent) : base(parent)
         {
-            this.parent = parent;
         }
 
-        internal override void Fill()
+        internal override List ItemOf(Web parent, DirectoryInfo folder)
         {
-            SetItems(from folder in new DirectoryInfo(ClientContext.FolderOf(parent.ServerRelativeUrl)).GetDirectories()
-                     where !ClientContext.IsWeb(folder) && !folder.Name.StartsWith(".")
-                     orderby folder.Name
-                     select new List(parent.UrlOf(folder.Name), folder));
+            return ClientContext.IsWeb(folder) || folder.Name.StartsWith(".") ? null : new List(parent.UrlOf(folder.Name), folder);
         }
     }
 
