@@ -1,4 +1,3 @@
-using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -19,8 +18,8 @@ public class CommonTests
         {
             var changed = OptionManager.DeSerialize();
             changed.LangIndex = 1;
-            changed.WorkType = EnumWorkType.Single;
-            changed.DefaultActionType = EnumDefaultActionType.Move;
+            changed.WorkType = EnumWorkType.SINGLE;
+            changed.DefaultActionType = EnumDefaultActionType.MOVE;
             changed.UsingList.Add(new FKeyValuePair<string, bool>("System.Net", true));
             changed.Serialize();
 
