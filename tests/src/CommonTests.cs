@@ -1,4 +1,6 @@
+using System;
 using System.Globalization;
+using System.Text.RegularExpressions;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -65,5 +67,42 @@ public class CommonTests
             .Where(t => t.IsSubclassOf(typeof(ARuleFunction)) && !t.IsAbstract).ToList();
         Assert.Contains(typeof(ConditionDynamicAlways), functions);
         Assert.All(functions, t => Assert.True(t.GetInterfaces().Contains(OptionManager.Instance.CurrentType) || t.GetInterfaces().Contains(typeof(ICommon)), t.Name));
+    }
+
+    // Every key that the sources read with a literal resolves in the Korean (neutral) and the en-US set.
+    [Fact]
+    public void EveryResourceKeyTheCodeReadsResolvesInKoreanAndEnglish()
+    {
+        string root = Path.GetFullPath(Path.Combine(Application.StartupPath, "..", ".."));
+        var keys = Directory.GetFiles(root, "*.cs", SearchOption.AllDirectories)
+            .Where(f => Regex.IsMatch(f, @"[\\/]0\d\d_[^\\/]+[\\/]src[\\/]"))
+            .SelectMany(f => Regex.Matches(File.ReadAllText(f), @"GetString(?:Format)?\(\s*@?""([^""]+)""").Cast<Match>())
+            .Select(m => m.Groups[1].Value).Distinct().ToList();
+        var english = ResourceManager.Instance.GetResourceSet(new CultureInfo("en-US"), true, false);
+
+        Assert.True(keys.Count > 400, keys.Count.ToString());
+        Assert.All(keys, key => Assert.NotNull(ResourceManager.Instance.GetString(key, new CultureInfo("ko-KR"))));
+        Assert.All(keys, key => Assert.NotNull(english.GetString(key)));
+    }
+
+    [Fact]
+    public void ChangingTheLanguageChangesTheTexts()
+    {
+        OptionManager options = OptionManager.Instance;
+        int before = options.LangIndex;
+        try
+        {
+            options.LangIndex = 0;
+            string korean = ResourceManager.GetString("Tool.Display.Main.Pause");
+            options.LangIndex = 1;
+            string english = ResourceManager.GetString("Tool.Display.Main.Pause");
+            Assert.NotEqual(korean, english);
+            Assert.DoesNotContain("리소스에 존재하지", english);
+            Assert.Equal('[', Convert.ToChar(ResourceManager.GetString("Tool.Display.Rule.FunctionStartChar")));
+        }
+        finally
+        {
+            options.LangIndex = before;
+        }
     }
 }
