@@ -67,13 +67,13 @@ namespace Taltero.FS2012.Common.IO
             
             keepSourceFile = (bool)ArgumentItemArray.Where(x => x.GetType().Name == typeof(ArgumentCommonTrueFalse).Name)
                 .FirstOrDefault()
-                .ReturnValue(Args.Where(x => x.Key == typeof(ArgumentCommonTrueFalse).Name).FirstOrDefault().Value.ToString());
+                .ReturnValue(Args.Where(x => x.Key == typeof(ArgumentCommonTrueFalse).Name).FirstOrDefault().Value.ToString(), null);
 
             // Option value 1 skips folders, 2 skips files and copies only the directory skeleton;
             // any other value copies both.
             int doing = Convert.ToInt16(ArgumentItemArray.Where(x => x.GetType().Name == typeof(ArgumentCommonCustomEnumOption).Name)
                 .FirstOrDefault()
-                .ReturnValue(Args.Where(x => x.Key == typeof(ArgumentCommonCustomEnumOption).Name).FirstOrDefault().Value.ToString()));
+                .ReturnValue(Args.Where(x => x.Key == typeof(ArgumentCommonCustomEnumOption).Name).FirstOrDefault().Value.ToString(), null));
 
             ownerWork.CurrentSourcePath = SourcePath;
             ownerWork.CurrentDestPath = DestPath;
@@ -112,7 +112,7 @@ namespace Taltero.FS2012.Common.IO
                         {
                             var copyFileFunc = new SubFunctionIOFileCopy(SourcePath, destFolderPath, keepSourceFile, this);
                             
-                            copyFileFunc.SetLog(ResourceManager.GetString("Tool.Display.Rule.FolderCopy"));
+                            copyFileFunc.SetLog(ResourceManager.GetString("Tool.Display.Rule.FolderCopy"), "LOG");
                         }
                     } 
                 }

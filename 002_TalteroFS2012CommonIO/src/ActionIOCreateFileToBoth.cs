@@ -5,7 +5,7 @@ using System.Text;
 using System.Xml.Serialization;
 using System.IO;
 using MoreLinq;
-using Log;
+using Taltero.FS2012.Common.Log;
 
 namespace Taltero.FS2012.Common.IO
 {

@@ -83,7 +83,7 @@ namespace Taltero.FS2012.Common.IO
                     FKeyValuePair<string, string> item =
                         (FKeyValuePair<string, string>)ArgumentItemArray.Where(x => x.GetType().Name == typeof(ArgumentCommonIOFileList).Name)
                             .FirstOrDefault()
-                            .ReturnValue(tempvalue);
+                            .ReturnValue(tempvalue, null);
 
                     this.fileName = item.Key;
                     this.context = item.Value;

@@ -69,7 +69,7 @@ namespace Taltero.FS2012.Common.IO
             // argument type name; a missing entry throws rather than falling back to false.
             keepSourceFile = (bool)ArgumentItemArray.Where(x => x.GetType().Name == typeof(ArgumentCommonTrueFalse).Name)
                 .FirstOrDefault()
-                .ReturnValue(Args.Where(x => x.Key == typeof(ArgumentCommonTrueFalse).Name).FirstOrDefault().Value.ToString());
+                .ReturnValue(Args.Where(x => x.Key == typeof(ArgumentCommonTrueFalse).Name).FirstOrDefault().Value.ToString(), null);
 
             ownerWork.CurrentSourcePath = SourcePath;
             ownerWork.CurrentDestPath = DestPath;

@@ -1,4 +1,4 @@
-using Log;
+using Taltero.FS2012.Common.Log;
 using System;
 
 

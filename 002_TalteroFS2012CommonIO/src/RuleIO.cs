@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.IO;
-using Log;
+using Taltero.FS2012.Common.Log;
 
 namespace Taltero.FS2012.Common.IO
 {
