@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using OptionManager = Taltero.SPS2012.Tool.UI.Core.OptionManager;
 
 namespace Taltero.SPS2012.Tool.UI.Common
 {

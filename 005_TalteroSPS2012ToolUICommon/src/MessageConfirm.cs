@@ -63,7 +63,7 @@ namespace Taltero.SPS2012.Tool.UI.Common
             this.fsPanel1.SuspendLayout();
             this.fsPanel2.SuspendLayout();
             this.fsPanelTop.SuspendLayout();
-            this.fsPictureBox1.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fsPictureBox1)).BeginInit();
             this.fsPanel3.SuspendLayout();
             this.splCancel.Panel1.SuspendLayout();
             this.splCancel.Panel2.SuspendLayout();
@@ -238,7 +238,7 @@ namespace Taltero.SPS2012.Tool.UI.Common
             this.fsPanel2.ResumeLayout(false);
             this.fsPanelTop.ResumeLayout(false);
             this.fsPanelTop.PerformLayout();
-            this.fsPictureBox1.EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.fsPictureBox1)).EndInit();
             this.fsPanel3.ResumeLayout(false);
             this.splCancel.Panel1.ResumeLayout(false);
             this.splCancel.Panel2.ResumeLayout(false);

@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Taltero.FS2012.Common;
+using Taltero.FS2012.Common.IO;
+
+namespace Taltero.SPS2012.Tool.UI.Core
+{
+    /// <summary>
+    /// Holds the rules. They are stored in Rules.xml in the startup folder, as a RuleWithOptions
+    /// together with the option lists that their keys name.
+    /// </summary>
+    public class RuleManager
+    {
+        private static RuleManager m_Instance;
+        private static object syncRoot = new object();
+
+        public static RuleManager Instance
+        {
+            get
+            {
+                lock (syncRoot)
+                {
+                    if (m_Instance == null)
+                    {
+                        m_Instance = new RuleManager();
+                    }
+                    return m_Instance;
+                }
+            }
+        }
+
+        public static string RuleFilePath
+        {
+            get { return Application.StartupPath + "\\Rules.xml"; }
+        }
+
+        public List<ARule> RuleList { get; set; }
+
+        public RuleManager()
+        {
+            RuleList = new List<ARule>();
+        }
+
+        public void RuleAdd(ARule rule)
+        {
+            RuleList.Add(rule);
+        }
+
+        /// <summary>
+        /// The condition and action types found by the type scan are the serializer's extra types.
+        /// </summary>
+        private static XmlSerializer Serializer
+        {
+            get { return new XmlSerializer(typeof(RuleWithOptions), OptionManager.Instance.FunctionTypes.Concat(new Type[] { typeof(RuleIO) }).ToArray()); }
+        }
+
+        /// <summary>
+        /// Reads the rules from filePath (null: Rules.xml). On a first start, with no Rules.xml,
+        /// the default rules and options are seeded instead.
+        /// </summary>
+        public void GetRuleFile(string filePath)
+        {
+            if (filePath == null && File.Exists(RuleFilePath) == false)
+            {
+                DefaultSetting.InitDefaultRule2();
+                return;
+            }
+
+            using (Stream stream = File.OpenRead(filePath ?? RuleFilePath))
+            {
+                RuleList = (Serializer.Deserialize(stream) as RuleWithOptions).RuleList;
+            }
+        }
+
+        /// <summary>
+        /// Writes ruleList (null: RuleList) with the current option lists to filePath (null:
+        /// Rules.xml).
+        /// </summary>
+        public void SetRuleFile(string filePath, List<ARule> ruleList)
+        {
+            RuleWithOptions ruleWithOptions = new RuleWithOptions();
+            ruleWithOptions.RuleList = ruleList ?? RuleList;
+            ruleWithOptions.FileItemList = OptionManager.Instance.FileItemList;
+            ruleWithOptions.PathItemList = OptionManager.Instance.PathItemList;
+            ruleWithOptions.RenameItemList = OptionManager.Instance.RenameItemList;
+            ruleWithOptions.ExtensionListItem = OptionManager.Instance.ExtensionItemList;
+            ruleWithOptions.DynamicScriptItemList = OptionManager.Instance.DynamicScriptItemList;
+
+            using (Stream stream = new FileStream(filePath ?? RuleFilePath, FileMode.Create))
+            {
+                Serializer.Serialize(stream, ruleWithOptions);
+            }
+        }
+
+        /// <summary>
+        /// After a language change: a rule name that is one of the texts takes the current
+        /// language's text, and every condition and action key, with the logic strings that name
+        /// it, starts with its function's current Name, as RuleForm looks them up.
+        /// </summary>
+        public void ResourceSetting()
+        {
+            char functionStartChar = Convert.ToChar(ResourceManager.GetString("Tool.Display.Rule.FunctionStartChar"));
+
+            foreach (ARule rule in RuleList)
+            {
+                string nameKey = GetAnyCultureKey(rule.RuleName);
+                if (nameKey != null)
+                    rule.RuleName = ResourceManager.GetString(nameKey);
+
+                foreach (ARuleFunction function in rule.RuleConditionList.Cast<ARuleFunction>().Concat(rule.RuleActionList))
+                {
+                    string key = function.Name + function.Key.Key.Substring(function.Key.Key.IndexOf(functionStartChar));
+                    rule.ConditionLogicString = rule.ConditionLogicString.Replace(function.Key.Key, key);
+                    rule.ConditionDisplayLogicString = rule.ConditionDisplayLogicString.Replace(function.Key.Key, key);
+                    function.Key = new FKeyValuePair<string, string>(key, function.Key.Value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The resource key whose text equals value in any of the program's languages, else null.
+        /// </summary>
+        private static string GetAnyCultureKey(string value)
+        {
+            foreach (string culture in new string[] { "ko-KR", "ja-JP", "en-US", "zh-CN", "fr-FR" })
+            {
+                var resourceSet = ResourceManager.Instance.GetResourceSet(new CultureInfo(culture), true, true);
+                var entry = resourceSet.OfType<System.Collections.DictionaryEntry>().FirstOrDefault(e => e.Value.ToString() == value);
+                if (entry.Key != null)
+                    return entry.Key.ToString();
+            }
+            return null;
+        }
+    }
+}
