@@ -12,10 +12,10 @@ using Taltero.FS2012.Common;
 using Taltero.FS2012.Common.Log;
 using Taltero.FS2012.Common.Util;
 using Taltero.SPS2012.Tool.UI.Common;
-using Taltero.SPS2012.Tool.UI.Controls.Base;
 using Taltero.SPS2012.Tool.UI.Core;
 using Taltero.SPS2012.Tool.UI.Forms.Properties;
 using OptionManager = Taltero.FS2012.Common.OptionManager;
+using LogManager = Taltero.FS2012.Common.Log.LogManager;
 
 namespace Taltero.SPS2012.Tool.UI.Forms
 {

@@ -16,6 +16,7 @@ using Taltero.SPS2012.Tool.UI.Controls;
 using Taltero.SPS2012.Tool.UI.Core;
 using OptionManager = Taltero.FS2012.Common.OptionManager;
 using SOptionManager = Taltero.SPS2012.Tool.UI.Core.OptionManager;
+using LogManager = Taltero.FS2012.Common.Log.LogManager;
 
 namespace Taltero.SPS2012.Tool.UI.Forms
 {

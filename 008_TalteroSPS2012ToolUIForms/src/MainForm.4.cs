@@ -15,6 +15,8 @@ namespace Taltero.SPS2012.Tool.UI.Forms
     using System.Runtime.CompilerServices;
     using System.Threading;
     using System.Windows.Forms;
+    using OptionManager = Taltero.FS2012.Common.OptionManager;
+    using LogManager = Taltero.FS2012.Common.Log.LogManager;
 
     public partial class MainForm : FSForm
     {

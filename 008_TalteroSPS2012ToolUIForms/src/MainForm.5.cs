@@ -21,6 +21,8 @@ using static Taltero.FS2012.Common.WINAPI;
 using Taltero.SPS2012.Tool.Plugins;
 using System.Drawing;
 using System.Text;
+using OptionManager = Taltero.FS2012.Common.OptionManager;
+using LogManager = Taltero.FS2012.Common.Log.LogManager;
 
 namespace Taltero.SPS2012.Tool.UI.Forms
 {

@@ -13,6 +13,7 @@ using Taltero.SPS2012.Tool.UI.Controls;
 using Taltero.SPS2012.Tool.UI.Core;
 using Taltero.SPS2012.Tool.UI.Forms.Properties;
 using OptionManager = Taltero.SPS2012.Tool.UI.Core.OptionManager;
+using LogManager = Taltero.FS2012.Common.Log.LogManager;
 
 namespace Taltero.SPS2012.Tool.UI.Forms
 {

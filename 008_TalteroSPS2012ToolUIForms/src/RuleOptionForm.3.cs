@@ -12,6 +12,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using OptionManager = Taltero.SPS2012.Tool.UI.Core.OptionManager;
 namespace Taltero.SPS2012.Tool.UI.Forms
 {
     /// <summary>

@@ -8,6 +8,7 @@ using Taltero.FS2012.Common.IO;
 using Taltero.SPS2012.Tool.UI.Common;
 using Taltero.SPS2012.Tool.UI.Controls;
 using Taltero.SPS2012.Tool.UI.Core;
+using OptionManager = Taltero.SPS2012.Tool.UI.Core.OptionManager;
 
 namespace Taltero.SPS2012.Tool.UI.Forms
 {

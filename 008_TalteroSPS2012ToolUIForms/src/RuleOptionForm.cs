@@ -15,6 +15,7 @@ using Taltero.SPS2012.Tool.UI.Controls;
 
 using Taltero.FS2012.Common.Log;
 using Taltero.SPS2012.Tool.UI.Core;
+using OptionManager = Taltero.FS2012.Common.OptionManager;
 
 namespace Taltero.SPS2012.Tool.UI.Forms {
     public partial class RuleOptionForm : FSForm {

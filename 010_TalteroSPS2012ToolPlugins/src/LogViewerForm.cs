@@ -3,7 +3,6 @@ using Taltero.FS2012.Common.Log;
 using Taltero.SPS2012.Tool.UI.Common;
 using Taltero.SPS2012.Tool.UI.Controls;
 using Taltero.SPS2012.Tool.UI.Core;
-using Taltero.SPS2012.Tool.UI.Core.TDA.DAO.Factory;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -15,11 +14,10 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using Taltero.SPS2012.Tool.UI.Core.Utils;
-using Taltero.SPS2012.Tool.UI.Core.TDA.DAO;
-using Taltero.SPS2012.Tool.UI.Core.TDA.DAO.DataHandler;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
+using OptionManager = Taltero.FS2012.Common.OptionManager;
+using LogManager = Taltero.FS2012.Common.Log.LogManager;
 
 namespace Taltero.SPS2012.Tool.Plugins
 {
