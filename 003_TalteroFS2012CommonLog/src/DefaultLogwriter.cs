@@ -49,10 +49,9 @@ namespace Taltero.FS2012.Common.Log
                 XmlNode parent = doc.CreateDocumentFragment();
                 parent.AppendChild(sourceXML);
 
-				// Not locked; two threads arriving first may both parse, and the last one assigned
-				// wins.
+				// The settings LogManager parsed: parsing again would reset a log path set there.
 				if( _settings == null )
-					_settings = LogManagerSectionHandler.Create2(null, null, parent.FirstChild) as LogConfigSettings;
+					_settings = LogManager.Settings;
 
 				return _settings;
             }

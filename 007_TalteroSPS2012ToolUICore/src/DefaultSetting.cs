@@ -718,15 +718,15 @@ namespace Taltero.SPS2012.Tool.UI.Core
                 List<OptionPathItem> pathItemList = new List<OptionPathItem>();
                 OptionPathItem pathItem1 = new OptionPathItem();
                 pathItem1.Key = ResourceManager.GetString("Tool.Display.RuleOption.LogDefaultKey");
-                pathItem1.Value = "C:\\Logs";
+                pathItem1.Value = Application.StartupPath + "\\Logs";
                 pathItemList.Add(new OptionPathItem(pathItem1.Key, pathItem1.Value));
                 OptionPathItem pathItem2 = new OptionPathItem();
                 pathItem2.Key = ResourceManager.GetString("Tool.Display.RuleOption.FilterDefaultKey");
-                pathItem2.Value = "C:\\Filters";
+                pathItem2.Value = Application.StartupPath + "\\Filters";
                 pathItemList.Add(new OptionPathItem(pathItem2.Key, pathItem2.Value));
                 OptionPathItem pathItem3 = new OptionPathItem();
                 pathItem3.Key = ResourceManager.GetString("Tool.Display.RuleOption.CompressDefaultKey");
-                pathItem3.Value = "C:\\Compress";
+                pathItem3.Value = Application.StartupPath + "\\Compress";
                 pathItemList.Add(new OptionPathItem(pathItem3.Key, pathItem3.Value));
                 OptionManager.Instance.PathItemList = pathItemList;
             }

@@ -45,11 +45,7 @@ namespace Taltero.SPS2012.Tool.UI.Core
                     // The first access loads the settings file and may create it. Instance is not
                     // locked, so two threads touching it first could each deserialize.
                     m_Self = DeSerialize();
-                    try 
-                    {
-                        LogManager.Settings.Path = m_Self.PathItemList.Where(x => x.Key == "LOG").FirstOrDefault().Value;
-                    }
-                    catch { }
+                    m_Self.init();
                 }
 
                 return m_Self;
@@ -226,6 +222,11 @@ namespace Taltero.SPS2012.Tool.UI.Core
                                             m_FileItemList,
                                             m_DynamicScriptItemList
                                         };
+            try 
+            {
+                LogManager.Settings.Path = PathItemList.Where(x => x.Key == ResourceManager.GetString("Tool.Display.RuleOption.LogDefaultKey")).FirstOrDefault().Value;
+            }
+            catch { }
         }
 
 
@@ -297,8 +298,8 @@ namespace Taltero.SPS2012.Tool.UI.Core
                     Instance.Serialize();
                 }
 
-                // Xml to Enc
-                Cryption.SetEncFileFromDecFile(OptionManager.OptionFilePath, OptionManager.OptionFilePath, EnumEncKeyType.STYLEWORKER, true);
+                // Xml to Enc (a file just made by Serialize is encrypted already)
+                SetEncryptFile();
             }
             catch (Exception ex)
             {
