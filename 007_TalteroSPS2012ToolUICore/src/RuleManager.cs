@@ -98,43 +98,53 @@ namespace Taltero.SPS2012.Tool.UI.Core
         }
 
         /// <summary>
-        /// After a language change: a rule name that is one of the texts takes the current
-        /// language's text, and every condition and action key, with the logic strings that name
-        /// it, starts with its function's current Name, as RuleForm looks them up.
+        /// After a language change: rule names and rule option keys that are texts of the program
+        /// take the current language's text, and every condition and action key, with the logic
+        /// strings that name it, is rebuilt from its function's current Name (as RuleForm looks
+        /// it up) and its arguments, whose option keys follow the language too.
         /// </summary>
         public void ResourceSetting()
         {
             char functionStartChar = Convert.ToChar(ResourceManager.GetString("Tool.Display.Rule.FunctionStartChar"));
+            char functionEndChar = Convert.ToChar(ResourceManager.GetString("Tool.Display.Rule.FunctionEndChar"));
 
             foreach (ARule rule in RuleList)
             {
-                string nameKey = GetAnyCultureKey(rule.RuleName);
-                if (nameKey != null)
-                    rule.RuleName = ResourceManager.GetString(nameKey);
+                rule.RuleName = CurrentText(rule.RuleName, "Tool.Display.Work.");
 
                 foreach (ARuleFunction function in rule.RuleConditionList.Cast<ARuleFunction>().Concat(rule.RuleActionList))
                 {
-                    string key = function.Name + function.Key.Key.Substring(function.Key.Key.IndexOf(functionStartChar));
+                    string args = function.Key.Key.Substring(function.Key.Key.IndexOf(functionStartChar) + 1).TrimEnd(functionEndChar);
+                    string key = function.Name + functionStartChar + string.Join(",", args.Split(',').Select(x => CurrentText(x, RuleOptionKeyPrefix))) + functionEndChar;
                     rule.ConditionLogicString = rule.ConditionLogicString.Replace(function.Key.Key, key);
                     rule.ConditionDisplayLogicString = rule.ConditionDisplayLogicString.Replace(function.Key.Key, key);
                     function.Key = new FKeyValuePair<string, string>(key, function.Key.Value);
                 }
             }
+
+            OptionManager.Instance.PathItemList.ForEach(x => x.Key = CurrentText(x.Key, RuleOptionKeyPrefix));
+            OptionManager.Instance.FileItemList.ForEach(x => x.Key = CurrentText(x.Key, RuleOptionKeyPrefix));
+            OptionManager.Instance.RenameItemList.ForEach(x => x.Key = CurrentText(x.Key, RuleOptionKeyPrefix));
+            OptionManager.Instance.ExtensionItemList.ForEach(x => x.Key = CurrentText(x.Key, RuleOptionKeyPrefix));
+            OptionManager.Instance.DynamicScriptItemList.ForEach(x => x.Key = CurrentText(x.Key, RuleOptionKeyPrefix));
         }
 
+        private const string RuleOptionKeyPrefix = "Tool.Display.RuleOption.";
+
         /// <summary>
-        /// The resource key whose text equals value in any of the program's languages, else null.
+        /// The current language's text for text when text is, in any of the program's languages,
+        /// the text of a resource key that starts with keyPrefix; else text itself.
         /// </summary>
-        private static string GetAnyCultureKey(string value)
+        private static string CurrentText(string text, string keyPrefix)
         {
             foreach (string culture in new string[] { "ko-KR", "ja-JP", "en-US", "zh-CN", "fr-FR" })
             {
-                var resourceSet = ResourceManager.Instance.GetResourceSet(new CultureInfo(culture), true, true);
-                var entry = resourceSet.OfType<System.Collections.DictionaryEntry>().FirstOrDefault(e => e.Value.ToString() == value);
+                var entry = ResourceManager.Instance.GetResourceSet(new CultureInfo(culture), true, true).OfType<System.Collections.DictionaryEntry>()
+                    .FirstOrDefault(e => e.Key.ToString().StartsWith(keyPrefix) && e.Value.ToString() == text);
                 if (entry.Key != null)
-                    return entry.Key.ToString();
+                    return ResourceManager.GetString(entry.Key.ToString());
             }
-            return null;
+            return text;
         }
     }
 }
