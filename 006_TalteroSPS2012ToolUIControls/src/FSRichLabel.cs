@@ -106,8 +106,10 @@ namespace Taltero.SPS2012.Tool.UI.Controls
 
         private void CustomRTB_SelectionChanged(object sender, EventArgs e)
         {
-            // Collapses any selection the user makes back to position 0.
-            this.Select(0, 0);
+            // Collapses any selection the user makes back to position 0. Mono raises this event
+            // for an unchanged selection too, so a collapsed one is left as it is.
+            if (this.SelectionStart != 0 || this.SelectionLength != 0)
+                this.Select(0, 0);
 
         }
 
