@@ -354,7 +354,7 @@ namespace Taltero.SPS2012.Tool.UI.Forms
 
                         // With an interval of 10, the result boxes refresh on every 11th call
                         // after this one.
-                        InnerLogPoint = this.InnerLogInterval;
+                        InnerLogPoint = InnerLogInterval;
                     }
 
                     #endregion
@@ -456,7 +456,7 @@ namespace Taltero.SPS2012.Tool.UI.Forms
                         #endregion
 
                         // 결과 표시 주기.
-                        ResultDisplayPoint = this.ResultDisplayInterval;
+                        ResultDisplayPoint = ResultDisplayInterval;
                     }
                     #endregion
                     // Both counters drop on every call, including calls that refreshed, so a
@@ -785,7 +785,7 @@ namespace Taltero.SPS2012.Tool.UI.Forms
             ControlSetting.Setting(this.fsLinkLabel1, true, 0);
             // The display interval is reused as the pixel gap between the link label and the login
             // label to its left.
-            int LGap = this.ResultDisplayInterval;
+            int LGap = ResultDisplayInterval;
             int LX = fsLinkLabel1.Location.X - LGap;
 
             lblLoginInfo.Location = new Point(LX - lblLoginInfo.Size.Width, lblLoginInfo.Location.Y);

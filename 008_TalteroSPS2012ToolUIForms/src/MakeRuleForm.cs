@@ -8,7 +8,6 @@ using Taltero.SPS2012.Tool.UI.Common;
 using Taltero.SPS2012.Tool.UI.Core;
 using FL = Taltero.FS2012.Common;
 using UI = Taltero.SPS2012.Tool.UI.Common;
-using xLog = Taltero.FS2012.Common.Log.FLogManger;
 using System.Drawing;
 using Taltero.SPS2012.Tool.UI.Controls;
 
@@ -386,6 +385,12 @@ namespace Taltero.SPS2012.Tool.UI.Forms
             {
                 btnShowRuleOption.FEnabled = btnOK.FEnabled = false;
             }
+        }
+
+        public void InitFormReadOnly(string key)
+        {
+            ControlRender();
+            btnShowRuleOption.FEnabled = btnOK.FEnabled = false;
         }
 
         public void ControlRender()

@@ -20,7 +20,6 @@ using OptionManager = Taltero.FS2012.Common.OptionManager;
 namespace Taltero.SPS2012.Tool.UI.Forms {
     public partial class RuleOptionForm : FSForm {
         private static RuleOptionForm m_Instance = null;
-        private static object syncRoot = new object();
 
         private IContainer components;
         private FSPanel fsALL;
