@@ -2,9 +2,9 @@ using System.Windows.Forms;
 
 namespace Taltero.SPS2012.Tool.UI.Forms
 {
-    public partial class SelectPathForm : Form
+    public partial class LoginForm : Form
     {
-        public SelectPathForm()
+        public LoginForm()
         {
             // Builds every control and layout defined in the designer partial class.
             InitializeComponent();

@@ -2,7 +2,7 @@ using Taltero.SPS2012.Tool.UI.Controls;
 
 namespace Taltero.SPS2012.Tool.UI.Forms
 {
-    partial class SelectPathForm
+    partial class LoginForm
     {
         /// <summary>
         /// 필수 디자이너 변수입니다.
@@ -31,7 +31,7 @@ namespace Taltero.SPS2012.Tool.UI.Forms
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SelectPathForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(LoginForm));
             this.fsSplitContainer1 = new FSSplitContainer(this.components);
             this.fsSplitContainer2 = new FSSplitContainer(this.components);
             this.fsTabControl1 = new FSTabControl(this.components);
@@ -404,14 +404,14 @@ namespace Taltero.SPS2012.Tool.UI.Forms
             this.fsPanelRight.Size = new System.Drawing.Size(472, 98);
             this.fsPanelRight.TabIndex = 3;
             // 
-            // SelectPathForm
+            // LoginForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(486, 487);
             this.Controls.Add(this.fsSplitContainer1);
-            this.Name = "SelectPathForm";
-            this.Text = "SelectPathForm";
+            this.Name = "LoginForm";
+            this.Text = "LoginForm";
             this.fsSplitContainer1.Panel2.ResumeLayout(false);
             this.fsSplitContainer1.ResumeLayout(false);
             this.fsSplitContainer2.Panel1.ResumeLayout(false);
