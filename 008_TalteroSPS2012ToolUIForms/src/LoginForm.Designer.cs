@@ -205,11 +205,13 @@ namespace Taltero.SPS2012.Tool.UI.Forms
             this.btnOK.Size = new System.Drawing.Size(50, 46);
             this.btnOK.TabIndex = 15;
             this.btnOK.UseVisualStyleBackColor = true;
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // txtUserPW
             // 
             this.txtUserPW.Location = new System.Drawing.Point(227, 61);
             this.txtUserPW.Name = "txtUserPW";
+            this.txtUserPW.PasswordChar = '*';
             this.txtUserPW.Size = new System.Drawing.Size(161, 21);
             this.txtUserPW.TabIndex = 14;
             // 
@@ -321,6 +323,7 @@ namespace Taltero.SPS2012.Tool.UI.Forms
             this.fsButton2.TabIndex = 17;
             this.fsButton2.Text = "취소";
             this.fsButton2.UseVisualStyleBackColor = true;
+            this.fsButton2.Click += new System.EventHandler(this.fsbtnExit_Click);
             // 
             // fsButton1
             // 
@@ -337,6 +340,7 @@ namespace Taltero.SPS2012.Tool.UI.Forms
             this.fsButton1.TabIndex = 17;
             this.fsButton1.Text = "확인";
             this.fsButton1.UseVisualStyleBackColor = true;
+            this.fsButton1.Click += new System.EventHandler(this.fsbtnExit_Click);
             // 
             // fsGroupBox2
             // 
@@ -408,8 +412,8 @@ namespace Taltero.SPS2012.Tool.UI.Forms
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(486, 487);
-            this.Controls.Add(this.fsSplitContainer1);
+            this.ClientSize = new System.Drawing.Size(498, 525);
+            this.fsPanelSub.Controls.Add(this.fsSplitContainer1);
             this.Name = "LoginForm";
             this.Text = "LoginForm";
             this.fsSplitContainer1.Panel2.ResumeLayout(false);
@@ -454,12 +458,12 @@ namespace Taltero.SPS2012.Tool.UI.Forms
         private FSLabel lblDescription;
         private FSButton btnOK;
         private FSTextBox txtUserPW;
-        private FSTextBox txtUserID;
+        public FSTextBox txtUserID;
         private FSPictureBox fsPictureBox4;
         private FSPictureBox fsPictureBox1;
         private FSPanel fsPanel5;
         private FSLabel lblUrlValidation;
-        private FSTextBox txtURL;
+        public FSTextBox txtURL;
         private FSPictureBox fsPictureBox5;
         private FSPictureBox fsPictureBox6;
         private System.Windows.Forms.TabPage tabPage3;
