@@ -175,11 +175,11 @@ namespace Taltero.FS2012.Common.IO
             }
             set
             {
-                // The stored path always ends with a backslash, so later code can build a
+                // The stored path always ends with the directory separator, so later code can build a
                 // destination path by string replacement (pathName.Replace(SourcePath, DestPath))
                 // and compare paths segment for segment. A value that already ends with one is
                 // kept as it is.
-                m_SourcePath = (value.LastOrDefault() != '\\') ? value + '\\' : value;
+                m_SourcePath = (value.LastOrDefault() != Path.DirectorySeparatorChar) ? value + Path.DirectorySeparatorChar : value;
             }
         }
         public string DestPath
@@ -190,9 +190,9 @@ namespace Taltero.FS2012.Common.IO
             }
             set
             {
-                // Same rule as SourcePath: a trailing backslash is added when missing, so the
+                // Same rule as SourcePath: a trailing separator is added when missing, so the
                 // prefix swap from source to destination keeps the separator.
-                m_DestPath = (value.LastOrDefault() != '\\') ? value + '\\' : value;
+                m_DestPath = (value.LastOrDefault() != Path.DirectorySeparatorChar) ? value + Path.DirectorySeparatorChar : value;
             }
         }
 
@@ -754,8 +754,8 @@ namespace Taltero.FS2012.Common.IO
                 // For each covered folder (and each covered file's folder), except the source root
                 // itself, every ancestor up to the source root is added. Parents of a kept entry
                 // therefore do not count as filtered. Paths are compared case-insensitively with
-                // all backslashes removed.
-                foreach (string dir in tempDirectoryList.Concat(tempDestFileList).Distinct().Where(x => x.Replace("\\", string.Empty).ToLower() != SourcePath.Replace("\\", string.Empty).ToLower()))
+                // all directory separators removed.
+                foreach (string dir in tempDirectoryList.Concat(tempDestFileList).Distinct().Where(x => x.Replace(Path.DirectorySeparatorChar.ToString(), string.Empty).ToLower() != SourcePath.Replace(Path.DirectorySeparatorChar.ToString(), string.Empty).ToLower()))
                 {
                     DirectoryInfo parent = new DirectoryInfo(dir);
                     tempHierarchiList.Add(dir);
@@ -765,7 +765,7 @@ namespace Taltero.FS2012.Common.IO
                         // under SourcePath, or the loop runs on up to the drive root, where Parent
                         // is null.
                         string Hi = parent.Parent.FullName;
-                        if (SourcePath.Replace("\\", string.Empty).ToLower() == Hi.Replace("\\", string.Empty).ToLower())
+                        if (SourcePath.Replace(Path.DirectorySeparatorChar.ToString(), string.Empty).ToLower() == Hi.Replace(Path.DirectorySeparatorChar.ToString(), string.Empty).ToLower())
                         {
                             break;
                         }

@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Taltero.FS2012.Common;
+using Taltero.FS2012.Common.IO;
+using Xunit;
+
+// The engine of 002 on a small source tree, driven the way 007/WorkManager drives a work:
+// src/a.txt (5 bytes), src/b.jpg (2048), src/sub/c.txt (3), src/sub/deep/d.docx (1), src/empty/.
+public class IOTests
+{
+    string root = Path.Combine(Path.GetTempPath(), "io" + Guid.NewGuid().ToString("N"));
+    string Src { get { return Path.Combine(root, "src"); } }
+    string Dst { get { return Path.Combine(root, "dst"); } }
+
+    public IOTests()
+    {
+        foreach (var file in new[] { "a.txt:5", "b.jpg:2048", "sub/c.txt:3", "sub/deep/d.docx:1" })
+        {
+            string path = Path.Combine(Src, file.Split(':')[0]);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, new string('x', int.Parse(file.Split(':')[1])));
+        }
+        Directory.CreateDirectory(Path.Combine(Src, "empty"));
+        Directory.CreateDirectory(Dst);
+        // The option lists that Core.OptionManager.init() publishes to the argument classes.
+        AArgument.CustomItems = new object[] {
+            new List<OptionPathItem> { new OptionPathItem("Custom", Path.Combine(root, "custom")) },
+            new List<OptionRenameItem> { new OptionRenameItem("Clean", new List<FKeyValuePair<string, string>> { new FKeyValuePair<string, string>("c.", "renamed-c.") }) },
+            new List<OptionExtensionItem> { new OptionExtensionItem("Docs", new List<string> { ".txt", ".docx" }) },
+            new List<OptionFileItem> { new OptionFileItem("Memo", new FKeyValuePair<string, string>("memo.txt", "hello")) },
+            new List<OptionDynamicScriptItem>()
+        };
+    }
+
+    // A condition or action keyed as the rule editor keys it: Name[arg,arg] with its argument types.
+    static T Fn<T>(string args, string types) where T : ARuleFunction, new()
+    {
+        var function = new T();
+        function.Key = new FKeyValuePair<string, string>(function.Name + "[" + args + "]", types);
+        return function;
+    }
+
+    static RuleIO Rule(IEnumerable<ACondition> conditions, params AAction[] actions)
+    {
+        var rule = new RuleIO { RuleName = "rule" + Guid.NewGuid().ToString("N"), IsChecked = true, DestType = EnumRuleDest.SOURCE };
+        rule.RuleConditionList = conditions.ToList();
+        rule.RuleActionList = actions.ToList();
+        rule.ConditionLogicString = "(" + string.Join(" &", rule.RuleConditionList.Select(x => x.Key.Key)) + ")";
+        return rule;
+    }
+
+    static ACondition[] Files = { Fn<ConditionIOTypeSelect>("type.file", "ArgumentCommonIOFileDirectoryOption") };
+
+    static AAction Copy(string what)
+    {
+        return Fn<ActionIOCopy>(what + ",type.true", "ArgumentCommonCustomEnumOption|ArgumentCommonTrueFalse");
+    }
+
+    WorkIO Work(params RuleIO[] rules)
+    {
+        var work = new WorkIO { WorkName = "work" + Guid.NewGuid().ToString("N"), DateKey = DateTime.Now.ToString("yyyyMMddHHmmss"), SourcePath = Src, DestPath = Dst };
+        work.WorkRuleList = rules.ToList<ARule>();
+        return work;
+    }
+
+    static void Start(WorkIO work, ThreadStart job, EnumWorkState state)
+    {
+        work.WorkState = state;
+        work.WorkThread = new Thread(job);
+        work.WorkThread.Start();
+    }
+
+    static void Until(Func<bool> done)
+    {
+        for (int i = 0; i < 300 && !done(); i++)
+            Thread.Sleep(50);
+        Assert.True(done());
+    }
+
+    static void Analyse(WorkIO work)
+    {
+        Start(work, work.Analysis, EnumWorkState.ANALYSIS);
+        Until(() => work.WorkThread == null);
+        Assert.Equal(EnumWorkState.AnalysisComplete, work.WorkState);
+    }
+
+    static void Execute(WorkIO work)
+    {
+        Start(work, work.Execute, EnumWorkState.EXECUTING);
+        Until(() => work.WorkThread == null);
+        Assert.Equal(EnumWorkState.ExecuteComplete, work.WorkState);
+    }
+
+    // Relative paths under dir, folders ending with '/', sorted, comma separated.
+    static string List(string dir)
+    {
+        if (!Directory.Exists(dir))
+            return "";
+        return string.Join(",", Directory.GetFileSystemEntries(dir, "*", SearchOption.AllDirectories)
+            .Select(x => x.Substring(dir.Length + 1) + (Directory.Exists(x) ? "/" : "")).OrderBy(x => x, StringComparer.Ordinal));
+    }
+
+    string Planned(WorkIO work)
+    {
+        return string.Join(",", work.WorkActionList.Select(x => (x as IActionIO).SourcePath.Substring(Src.Length + 1)).OrderBy(x => x, StringComparer.Ordinal));
+    }
+
+    [Fact]
+    public void Analysis_CountsPlansAndWritesTheFilterAndErrorTexts()
+    {
+        File.WriteAllText(Path.Combine(Dst, "old.txt"), "old");
+        var docs = Fn<ConditionIOFileExtension>("Docs", "ArgumentConditionIOCustomExtensionList");
+        var badDate = Fn<ConditionIODateTime>("type.lastwritetime,\"no date\",<", "ArgumentCommonCustomEnumOption|ArgumentConditionCommonCustomDateTimeValue|ArgumentConditionCommonNumConditionOption");
+        var work = Work(Rule(Files.Concat(new[] { docs }), Copy("type.all")), Rule(new[] { badDate }, Copy("type.all")));
+
+        Analyse(work);
+
+        Assert.Equal(new[] { 4, 3, 2048 + 9 }, new[] { work.SourceTotalFileCount, work.SourceTotalFolderCount, (int)work.SourceTotalFileSize });
+        Assert.Equal(new[] { 1, 0, 3 }, new[] { work.DestTotalFileCount, work.DestTotalFolderCount, (int)work.DestTotalFileSize });
+        Assert.Equal("a.txt,sub/c.txt,sub/deep/d.docx", Planned(work));
+        // b.jpg and the folder empty/ are filtered; sub/ and sub/deep/ hold planned files.
+        Assert.Equal(new[] { 1, 1, 2048 }, new[] { work.TotalFilterFileCount, work.TotalFilterDirectoryCount, (int)work.TotalFilterFileSize });
+        string filter = work.innerMessageData["FILTER"].GetRenderText(100);
+        Assert.Contains(Path.Combine(Src, "b.jpg"), filter);
+        Assert.Contains(Path.Combine(Src, "empty"), filter);
+        Assert.DoesNotContain("a.txt", filter);
+        // The date that does not parse is an error of each folder the date condition reads.
+        Assert.Equal(3, work.ErrorCount);
+        Assert.Contains(Path.Combine(Src, "sub", "deep"), work.innerMessageData["ERROR"].GetRenderText(100));
+        Assert.Contains(ResourceManager.GetString("Tool.Information.LogViewer.Analyzed"), work.innerMessageData["LOG"].GetRenderText(100));
+        Assert.Equal("", List(Path.Combine(Dst, "sub")));
+    }
+}
