@@ -104,7 +104,9 @@ namespace Taltero.FS2012.Common.IO
                 // directory must be moved and counted a single time.
                 foreach (string dir in dirpathList.Distinct().ToList())
                 {
-                    Directory.Move(dir, dir.Replace(ownerWork.SourcePath, ownerWork.DestPath));
+                    // The file moves above make their folders at the destination; only a missing one is moved.
+                    if (!Directory.Exists(dir.Replace(ownerWork.SourcePath, ownerWork.DestPath)))
+                        Directory.Move(dir, dir.Replace(ownerWork.SourcePath, ownerWork.DestPath));
 
                     // One source folder is subtracted per directory moved, so the count tracks
                     // only folders that actually held files.

@@ -133,4 +133,36 @@ public class IOTests
         Assert.Contains(ResourceManager.GetString("Tool.Information.LogViewer.Analyzed"), work.innerMessageData["LOG"].GetRenderText(100));
         Assert.Equal("", List(Path.Combine(Dst, "sub")));
     }
+
+    [Fact]
+    public void WithoutACheckedRule_EveryEntryIsCopiedOrMovedByTheDefaultAction()
+    {
+        string tree = List(Src);
+        var unchecked_ = Rule(Files, Fn<ActionIODelete>("", ""));
+        unchecked_.IsChecked = false;
+        var before = OptionManager.Instance.DefaultActionType;
+        try
+        {
+            OptionManager.Instance.DefaultActionType = EnumDefaultActionType.Copy;
+            var copy = Work(unchecked_);
+            Analyse(copy);
+            Assert.Equal("a.txt,b.jpg,empty,sub,sub/c.txt,sub/deep,sub/deep/d.docx", Planned(copy));
+            Execute(copy);
+            Assert.Equal(tree, List(Dst));
+            Assert.Equal(tree, List(Src));
+
+            OptionManager.Instance.DefaultActionType = EnumDefaultActionType.Move;
+            var move = Work();
+            move.DestPath = Directory.CreateDirectory(Path.Combine(root, "moved")).FullName;
+            Analyse(move);
+            Execute(move);
+            Assert.Equal(tree, List(Path.Combine(root, "moved")));
+            Assert.Equal("", List(Src));
+            Assert.Equal(0, move.ErrorCount);
+        }
+        finally
+        {
+            OptionManager.Instance.DefaultActionType = before;
+        }
+    }
 }
