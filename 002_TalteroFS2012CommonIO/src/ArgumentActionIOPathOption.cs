@@ -111,9 +111,9 @@ namespace Taltero.FS2012.Common.IO
                 var SourceDest = args[0] as string;
                 var sourcePath = args[1] as string;
                 var DestinationDir = args[2] as string;
-                // Every occurrence of args[2] in the source path is replaced, so "C:\src\a\b.txt"
-                // with "C:\src" and "D:\out" gives "D:\out\a\b.txt".
-                return sourcePath.Replace(DestinationDir, SourceDest);
+                // Every occurrence of args[2] (a work root, ending with the separator) in the source
+                // path is removed, so "C:\src\a\b.txt" with "C:\src\" and "D:\out" gives "D:\out\a\b.txt".
+                return Path.Combine(SourceDest, sourcePath.Replace(DestinationDir, string.Empty));
             } 
             
             });

@@ -56,9 +56,9 @@ namespace Taltero.FS2012.Common.IO
             // input.
             outValue = Convert.ToInt16(num.ReturnValue(null, CustomValue.Value.ToString()));
             
-           // Depth counts backslash-separated segments, so "C:\a\b.txt" gives 3, and a trailing
-           // backslash adds one empty segment.
-           int depth = (source as string).Split('\\').Length;
+           // Depth counts separator-separated segments (\ or /), so "C:\a\b.txt" gives 3, and a
+           // trailing separator adds one empty segment.
+           int depth = (source as string).Split('\\', '/').Length;
 
 
             AArgument opt = ArgumentItemArray.Where(x => x.GetType().Name == typeof(ArgumentConditionCommonNumConditionOption).Name).FirstOrDefault();

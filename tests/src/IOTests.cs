@@ -9,7 +9,7 @@ using Xunit;
 
 // The engine of 002 on a small source tree, driven the way 007/WorkManager drives a work:
 // src/a.txt (5 bytes), src/b.jpg (2048), src/sub/c.txt (3), src/sub/deep/d.docx (1), src/empty/.
-public class IOTests
+public class IOTests : IDisposable
 {
     string root = Path.Combine(Path.GetTempPath(), "io" + Guid.NewGuid().ToString("N"));
     string Src { get { return Path.Combine(root, "src"); } }
@@ -27,12 +27,17 @@ public class IOTests
         Directory.CreateDirectory(Dst);
         // The option lists that Core.OptionManager.init() publishes to the argument classes.
         AArgument.CustomItems = new object[] {
-            new List<OptionPathItem> { new OptionPathItem("Custom", Path.Combine(root, "custom")) },
+            new List<OptionPathItem> { new OptionPathItem("Custom", Path.Combine(root, "custom")), new OptionPathItem("Mirror", Dst) },
             new List<OptionRenameItem> { new OptionRenameItem("Clean", new List<FKeyValuePair<string, string>> { new FKeyValuePair<string, string>("c.", "renamed-c.") }) },
             new List<OptionExtensionItem> { new OptionExtensionItem("Docs", new List<string> { ".txt", ".docx" }) },
             new List<OptionFileItem> { new OptionFileItem("Memo", new FKeyValuePair<string, string>("memo.txt", "hello")) },
             new List<OptionDynamicScriptItem>()
         };
+    }
+
+    public void Dispose()
+    {
+        Directory.Delete(root, true);
     }
 
     // A condition or action keyed as the rule editor keys it: Name[arg,arg] with its argument types.
@@ -57,6 +62,12 @@ public class IOTests
     static AAction Copy(string what)
     {
         return Fn<ActionIOCopy>(what + ",type.true", "ArgumentCommonCustomEnumOption|ArgumentCommonTrueFalse");
+    }
+
+    // Copies files and makes folders at the same relative place under a path item.
+    static AAction CopyTo(string pathItem)
+    {
+        return Fn<ActionIOCopyAtCustomPath>("type.all,type.true," + pathItem + ",type.withdir", "ArgumentCommonCustomEnumOption|ArgumentCommonTrueFalse|ArgumentActionIOPathList|ArgumentActionIOPathOption");
     }
 
     WorkIO Work(params RuleIO[] rules)
@@ -106,6 +117,18 @@ public class IOTests
     string Planned(WorkIO work)
     {
         return string.Join(",", work.WorkActionList.Select(x => (x as IActionIO).SourcePath.Substring(Src.Length + 1)).OrderBy(x => x, StringComparer.Ordinal));
+    }
+
+    // Analyses and executes a work of one rule on an empty destination.
+    void Check(RuleIO rule, string planned, string destination)
+    {
+        Directory.Delete(Dst, true);
+        Directory.CreateDirectory(Dst);
+        var work = Work(rule);
+        Analyse(work);
+        Assert.Equal(planned, Planned(work));
+        Execute(work);
+        Assert.Equal(destination, List(Dst));
     }
 
     [Fact]
@@ -164,5 +187,33 @@ public class IOTests
         {
             OptionManager.Instance.DefaultActionType = before;
         }
+    }
+
+    [Fact]
+    public void EachConditionPicksItsEntries()
+    {
+        const string num = "|ArgumentCommonCustomNumValue|ArgumentConditionCommonNumConditionOption";
+        Directory.SetLastWriteTime(Path.Combine(Src, "sub", "deep"), new DateTime(2001, 1, 1));
+        var size = Fn<ConditionIOFileByteSize>("type.kb,1,>=", "ArgumentConditionIOByteSizeOption" + num);
+        var inC = Fn<ConditionIOPathTextCompare>("\"c.t\",type.in", "ArgumentCommonCustomTextValue|ArgumentConditionCommonTextConditionOption");
+
+        Check(Rule(new[] { size }, CopyTo("Mirror")), "b.jpg", "b.jpg");
+        Check(Rule(new[] { Fn<ConditionIODirectoryByteSize>("type.byte,0,==", "ArgumentConditionIOByteSizeOption" + num) }, CopyTo("Mirror")), "empty", "empty/");
+        Check(Rule(new[] { Fn<ConditionIOFileExtension>("Docs", "ArgumentConditionIOCustomExtensionList") }, CopyTo("Mirror")),
+            "a.txt,sub/c.txt,sub/deep/d.docx", "a.txt,sub/,sub/c.txt,sub/deep/,sub/deep/d.docx");
+        Check(Rule(new[] { Fn<ConditionIOPathDepth>(Src.Split('/').Length + 1 + ",>", num.Substring(1)) }, CopyTo("Mirror")),
+            "sub/c.txt,sub/deep,sub/deep/d.docx", "sub/,sub/c.txt,sub/deep/,sub/deep/d.docx");
+        Check(Rule(new[] { Fn<ConditionIOPathLength>("type.length," + (Src.Length + 9) + ",>", "ArgumentConditionIOLengthOption" + num) }, CopyTo("Mirror")),
+            "sub/c.txt,sub/deep/d.docx", "sub/,sub/c.txt,sub/deep/,sub/deep/d.docx");
+        Check(Rule(new[] { Fn<ConditionIOPathTextCompare>("\"deep\",type.in", "ArgumentCommonCustomTextValue|ArgumentConditionCommonTextConditionOption") }, CopyTo("Mirror")),
+            "sub/deep,sub/deep/d.docx", "sub/,sub/deep/,sub/deep/d.docx");
+        Check(Rule(new[] { Fn<ConditionIOTypeSelect>("type.directory", "ArgumentCommonIOFileDirectoryOption") }, CopyTo("Mirror")),
+            "empty,sub,sub/deep", "empty/,sub/,sub/deep/");
+        Check(Rule(new[] { Fn<ConditionIODateTime>("type.lastwritetime,\"2005-01-01\",<", "ArgumentCommonCustomEnumOption|ArgumentConditionCommonCustomDateTimeValue|ArgumentConditionCommonNumConditionOption") }, CopyTo("Mirror")),
+            "sub/deep", "sub/,sub/deep/");
+        // Conditions joined by the or character.
+        var either = Rule(new ACondition[] { size, inC }, CopyTo("Mirror"));
+        either.ConditionLogicString = "(" + size.Key.Key + " |" + inC.Key.Key + ")";
+        Check(either, "b.jpg,sub/c.txt", "b.jpg,sub/,sub/c.txt");
     }
 }
