@@ -282,15 +282,15 @@ namespace Taltero.FS2012.Common
         #endregion
 
         /// <summary>
-        /// Returns true when the target, with sourceDir removed ignoring case, has no colon left.
-        /// For example, with C:\a and C:\a\b the remainder \b gives true. Null or empty input gives
-        /// false.
+        /// Returns true when the target holds sourceDir and, with it removed ignoring case, has no
+        /// colon left. For example, with C:\a and C:\a\b the remainder \b gives true. Null or empty
+        /// input gives false.
         /// </summary>
         public static bool isInPath(string sourceDir, string target)
         {
             if (String.IsNullOrEmpty(target) || String.IsNullOrEmpty(sourceDir))
                 return false;
-            return !target.ToLower().Replace(sourceDir.ToLower(), string.Empty).Contains(@":");
+            return target.ToLower().Contains(sourceDir.ToLower()) && !target.ToLower().Replace(sourceDir.ToLower(), string.Empty).Contains(@":");
         }
 
         #region [Fields]

@@ -167,11 +167,11 @@ namespace Taltero.FS2012.Common.IO
                 return false;
             }
 
-            // Removes the base path wherever it occurs, ignoring case. Any drive colon left over
-            // means the target is outside the base. For example, base "c:\a", target "C:\a\b"
-            // leaves "\b", which is inside.
+            // Removes the base path wherever it occurs, ignoring case. Nothing removed, or any drive
+            // colon left over, means the target is outside the base. For example, base "c:\a",
+            // target "C:\a\b" leaves "\b", which is inside.
             string result = target.ToLower().Replace(sourceDir.ToLower(), string.Empty);
-            return !result.Contains(":");
+            return result != target.ToLower() && !result.Contains(":");
         }
 
         /// <summary>

@@ -101,7 +101,7 @@ namespace Taltero.FS2012.Common.IO
                 
                     // Only the file name is kept: "C:\src\a\b.txt" into "D:\out" gives
                     // "D:\out\b.txt".
-                    return Path.Combine(SourceDest, sourcePath.Split('\\').LastOrDefault());
+                    return Path.Combine(SourceDest, sourcePath.Split('\\', '/').LastOrDefault());
                 
                 
             } });

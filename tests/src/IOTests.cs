@@ -65,9 +65,9 @@ public class IOTests : IDisposable
     }
 
     // Copies files and makes folders at the same relative place under a path item.
-    static AAction CopyTo(string pathItem)
+    static AAction CopyTo(string pathItem, string option = "type.withdir")
     {
-        return Fn<ActionIOCopyAtCustomPath>("type.all,type.true," + pathItem + ",type.withdir", "ArgumentCommonCustomEnumOption|ArgumentCommonTrueFalse|ArgumentActionIOPathList|ArgumentActionIOPathOption");
+        return Fn<ActionIOCopyAtCustomPath>("type.all,type.true," + pathItem + "," + option, "ArgumentCommonCustomEnumOption|ArgumentCommonTrueFalse|ArgumentActionIOPathList|ArgumentActionIOPathOption");
     }
 
     WorkIO Work(params RuleIO[] rules)
@@ -120,7 +120,7 @@ public class IOTests : IDisposable
     }
 
     // Analyses and executes a work of one rule on an empty destination.
-    void Check(RuleIO rule, string planned, string destination)
+    WorkIO Check(RuleIO rule, string planned, string destination)
     {
         Directory.Delete(Dst, true);
         Directory.CreateDirectory(Dst);
@@ -129,6 +129,7 @@ public class IOTests : IDisposable
         Assert.Equal(planned, Planned(work));
         Execute(work);
         Assert.Equal(destination, List(Dst));
+        return work;
     }
 
     [Fact]
@@ -215,5 +216,26 @@ public class IOTests : IDisposable
         var either = Rule(new ACondition[] { size, inC }, CopyTo("Mirror"));
         either.ConditionLogicString = "(" + size.Key.Key + " |" + inC.Key.Key + ")";
         Check(either, "b.jpg,sub/c.txt", "b.jpg,sub/,sub/c.txt");
+    }
+
+    [Fact]
+    public void CopyAndMoveActions_PutTheEntriesInTheDestinationOrInTheChosenFolder()
+    {
+        string custom = Path.Combine(root, "custom");
+        var docs = new[] { Fn<ConditionIOFileExtension>("Docs", "ArgumentConditionIOCustomExtensionList") };
+        const string docsPlanned = "a.txt,sub/c.txt,sub/deep/d.docx", docsCopied = "a.txt,sub/,sub/c.txt,sub/deep/,sub/deep/d.docx";
+
+        Assert.Equal(3, Check(Rule(docs, Copy("type.all")), docsPlanned, docsCopied).DestTotalFileCount);
+        // Entries sent outside the destination count as filtered, and not as destination files.
+        var elsewhere = Check(Rule(docs, CopyTo("Custom", "type.withoutdir")), docsPlanned, "");
+        Assert.Equal("a.txt,c.txt,d.docx", List(custom));
+        Assert.Equal(new[] { 4, 0 }, new[] { elsewhere.TotalFilterFileCount, elsewhere.DestTotalFileCount });
+
+        Check(Rule(docs, Fn<ActionIOMove>("type.true", "ArgumentCommonTrueFalse")), docsPlanned, docsCopied);
+        Assert.Equal("b.jpg,empty/,sub/,sub/deep/", List(Src));
+        var big = new[] { Fn<ConditionIOFileByteSize>("type.kb,1,>=", "ArgumentConditionIOByteSizeOption|ArgumentCommonCustomNumValue|ArgumentConditionCommonNumConditionOption") };
+        Check(Rule(big, Fn<ActionIOMoveAtCustomPath>("type.true,Custom,type.withdir", "ArgumentCommonTrueFalse|ArgumentActionIOPathList|ArgumentActionIOPathOption")), "b.jpg", "");
+        Assert.Equal("a.txt,b.jpg,c.txt,d.docx", List(custom));
+        Assert.Equal("empty/,sub/,sub/deep/", List(Src));
     }
 }
