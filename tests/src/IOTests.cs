@@ -7,6 +7,9 @@ using Taltero.FS2012.Common;
 using Taltero.FS2012.Common.IO;
 using Xunit;
 
+// The program's singletons (both OptionManagers, AArgument.CustomItems, WorkManager) are shared by every test class.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 // The engine of 002 on a small source tree, driven the way 007/WorkManager drives a work:
 // src/a.txt (5 bytes), src/b.jpg (2048), src/sub/c.txt (3), src/sub/deep/d.docx (1), src/empty/.
 public class IOTests : IDisposable
