@@ -5,18 +5,21 @@ using System.Linq;
 using System.Threading;
 using Taltero.FS2012.Common;
 using Taltero.FS2012.Common.IO;
+using Taltero.SPS2012.Tool.UI.Core;
 using Xunit;
+using OptionManager = Taltero.FS2012.Common.OptionManager;
+using RuleOptions = Taltero.SPS2012.Tool.UI.Core.OptionManager;
 
-// The program's singletons (both OptionManagers, AArgument.CustomItems, WorkManager) are shared by every test class.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
-// The engine of 002 on a small source tree, driven the way 007/WorkManager drives a work:
+// The engine of 002 on a small source tree, driven through 007/WorkManager:
 // src/a.txt (5 bytes), src/b.jpg (2048), src/sub/c.txt (3), src/sub/deep/d.docx (1), src/empty/.
 public class IOTests : IDisposable
 {
     string root = Path.Combine(Path.GetTempPath(), "io" + Guid.NewGuid().ToString("N"));
     string Src { get { return Path.Combine(root, "src"); } }
     string Dst { get { return Path.Combine(root, "dst"); } }
+    object[] savedOptions = { RuleOptions.Instance.PathItemList, RuleOptions.Instance.RenameItemList, RuleOptions.Instance.ExtensionItemList, RuleOptions.Instance.FileItemList, RuleOptions.Instance.DynamicScriptItemList };
+    List<ARule> rules = RuleManager.Instance.RuleList.ToList();
+    List<WorkIO> works = new List<WorkIO>();
 
     public IOTests()
     {
@@ -28,18 +31,28 @@ public class IOTests : IDisposable
         }
         Directory.CreateDirectory(Path.Combine(Src, "empty"));
         Directory.CreateDirectory(Dst);
-        // The option lists that Core.OptionManager.init() publishes to the argument classes.
-        AArgument.CustomItems = new object[] {
-            new List<OptionPathItem> { new OptionPathItem("Custom", Path.Combine(root, "custom")), new OptionPathItem("Mirror", Dst) },
-            new List<OptionRenameItem> { new OptionRenameItem("Clean", new List<FKeyValuePair<string, string>> { new FKeyValuePair<string, string>("c.", "renamed-c.") }) },
-            new List<OptionExtensionItem> { new OptionExtensionItem("Docs", new List<string> { ".txt", ".docx" }) },
-            new List<OptionFileItem> { new OptionFileItem("Memo", new FKeyValuePair<string, string>("memo.txt", "hello")) },
-            new List<OptionDynamicScriptItem>()
-        };
+        // Rule options as RuleOptionForm would save them; init() publishes them to the arguments.
+        RuleOptions options = RuleOptions.Instance;
+        options.PathItemList = new List<OptionPathItem> { new OptionPathItem("Custom", Path.Combine(root, "custom")), new OptionPathItem("Mirror", Dst) };
+        options.RenameItemList = new List<OptionRenameItem> { new OptionRenameItem("Clean", new List<FKeyValuePair<string, string>> { new FKeyValuePair<string, string>("c.", "renamed-c.") }) };
+        options.ExtensionItemList = new List<OptionExtensionItem> { new OptionExtensionItem("Docs", new List<string> { ".txt", ".docx" }) };
+        options.FileItemList = new List<OptionFileItem> { new OptionFileItem("Memo", new FKeyValuePair<string, string>("memo.txt", "hello")) };
+        options.DynamicScriptItemList = new List<OptionDynamicScriptItem>();
+        options.init();
     }
 
     public void Dispose()
     {
+        foreach (var work in works)
+            WorkManager.Instance.WorkDelete(work.WorkName);
+        RuleManager.Instance.RuleList = rules;
+        RuleOptions options = RuleOptions.Instance;
+        options.PathItemList = (List<OptionPathItem>)savedOptions[0];
+        options.RenameItemList = (List<OptionRenameItem>)savedOptions[1];
+        options.ExtensionItemList = (List<OptionExtensionItem>)savedOptions[2];
+        options.FileItemList = (List<OptionFileItem>)savedOptions[3];
+        options.DynamicScriptItemList = (List<OptionDynamicScriptItem>)savedOptions[4];
+        options.init();
         Directory.Delete(root, true);
     }
 
@@ -73,18 +86,15 @@ public class IOTests : IDisposable
         return Fn<ActionIOCopyAtCustomPath>("type.all,type.true," + pathItem + "," + option, "ArgumentCommonCustomEnumOption|ArgumentCommonTrueFalse|ArgumentActionIOPathList|ArgumentActionIOPathOption");
     }
 
-    WorkIO Work(params RuleIO[] rules)
+    // A new work (WorkForm's job) with the checked rules of RuleManager, as WorkManager.UpdateRule gives them.
+    WorkIO Work(params RuleIO[] checkedRules)
     {
         var work = new WorkIO { WorkName = "work" + Guid.NewGuid().ToString("N"), DateKey = DateTime.Now.ToString("yyyyMMddHHmmss"), SourcePath = Src, DestPath = Dst };
-        work.WorkRuleList = rules.ToList<ARule>();
+        RuleManager.Instance.RuleList.AddRange(checkedRules);
+        WorkManager.Instance.WorkAdd(work);
+        WorkManager.Instance.UpdateRule(work, checkedRules.Select(x => x.RuleName).ToList());
+        works.Add(work);
         return work;
-    }
-
-    static void Start(WorkIO work, ThreadStart job, EnumWorkState state)
-    {
-        work.WorkState = state;
-        work.WorkThread = new Thread(job);
-        work.WorkThread.Start();
     }
 
     static void Until(Func<bool> done)
@@ -96,14 +106,14 @@ public class IOTests : IDisposable
 
     static void Analyse(WorkIO work)
     {
-        Start(work, work.Analysis, EnumWorkState.ANALYSIS);
+        WorkManager.Instance.AnalysisOne(work.WorkName);
         Until(() => work.WorkThread == null);
         Assert.Equal(EnumWorkState.AnalysisComplete, work.WorkState);
     }
 
     static void Execute(WorkIO work)
     {
-        Start(work, work.Execute, EnumWorkState.EXECUTING);
+        WorkManager.Instance.ExecuteOne(work.WorkName);
         Until(() => work.WorkThread == null);
         Assert.Equal(EnumWorkState.ExecuteComplete, work.WorkState);
     }
@@ -165,13 +175,13 @@ public class IOTests : IDisposable
     public void WithoutACheckedRule_EveryEntryIsCopiedOrMovedByTheDefaultAction()
     {
         string tree = List(Src);
-        var unchecked_ = Rule(Files, Fn<ActionIODelete>("", ""));
-        unchecked_.IsChecked = false;
+        // A rule the work does not check.
+        RuleManager.Instance.RuleList.Add(Rule(Files, Fn<ActionIODelete>("", "")));
         var before = OptionManager.Instance.DefaultActionType;
         try
         {
             OptionManager.Instance.DefaultActionType = EnumDefaultActionType.Copy;
-            var copy = Work(unchecked_);
+            var copy = Work();
             Analyse(copy);
             Assert.Equal("a.txt,b.jpg,empty,sub,sub/c.txt,sub/deep,sub/deep/d.docx", Planned(copy));
             Execute(copy);
