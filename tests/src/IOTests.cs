@@ -251,4 +251,24 @@ public class IOTests : IDisposable
         Assert.Equal("a.txt,b.jpg,c.txt,d.docx", List(custom));
         Assert.Equal("empty/,sub/,sub/deep/", List(Src));
     }
+
+    [Fact]
+    public void CompressActions_PackTheEntriesIntoAnFnzInTheChosenFolder()
+    {
+        string custom = Path.Combine(root, "custom"), unpacked = Path.Combine(root, "unpacked");
+        const string types = "ArgumentCommonCustomTextValue|ArgumentActionIOPathList|ArgumentActionIOPathOption";
+        var docs = new[] { Fn<ConditionIOFileExtension>("Docs", "ArgumentConditionIOCustomExtensionList") };
+        var deep = new ACondition[] { Fn<ConditionIOTypeSelect>("type.directory", "ArgumentCommonIOFileDirectoryOption"), Fn<ConditionIOPathTextCompare>("\"deep\",type.in", "ArgumentCommonCustomTextValue|ArgumentConditionCommonTextConditionOption") };
+
+        var copied = Check(Rule(docs, Fn<ActionIOCompressAtCustomPathWithCopy>("\"pack\",Custom,type.withdir", types)), "", "");
+        Check(Rule(deep, Fn<ActionIOCompressAtCustomPathWithMove>("\"moved\",Custom,type.withoutdir", types)), "", "");
+
+        Assert.Equal("moved.fnz,pack.fnz", List(custom));
+        Assert.Equal(3, copied.ZipCount);
+        Assert.Contains(Path.Combine(custom, "pack.fnz"), copied.innerMessageData["ZIP"].GetRenderText(100));
+        Taltero.FS2012.Common.Util.CompressUtil.SaveAsDecompressedDirectory(Path.Combine(custom, "pack.fnz"), unpacked, new Taltero.FS2012.Common.Util.DecompressDisplayInfo());
+        Taltero.FS2012.Common.Util.CompressUtil.SaveAsDecompressedDirectory(Path.Combine(custom, "moved.fnz"), unpacked, new Taltero.FS2012.Common.Util.DecompressDisplayInfo());
+        Assert.Equal("moved/,moved/d.docx,pack/,pack/a.txt,pack/sub/,pack/sub/c.txt,pack/sub/deep/,pack/sub/deep/d.docx", List(unpacked));
+        Assert.Equal("a.txt,b.jpg,empty/,sub/,sub/c.txt,sub/deep/", List(Src));
+    }
 }
