@@ -73,6 +73,8 @@ public class IOTests : IDisposable
         return rule;
     }
 
+    static ACondition[] Deep = { Fn<ConditionIOTypeSelect>("type.directory", "ArgumentCommonIOFileDirectoryOption"), Fn<ConditionIOPathTextCompare>("\"deep\",type.in", "ArgumentCommonCustomTextValue|ArgumentConditionCommonTextConditionOption") };
+
     static ACondition[] Files = { Fn<ConditionIOTypeSelect>("type.file", "ArgumentCommonIOFileDirectoryOption") };
 
     static AAction Copy(string what)
@@ -258,10 +260,9 @@ public class IOTests : IDisposable
         string custom = Path.Combine(root, "custom"), unpacked = Path.Combine(root, "unpacked");
         const string types = "ArgumentCommonCustomTextValue|ArgumentActionIOPathList|ArgumentActionIOPathOption";
         var docs = new[] { Fn<ConditionIOFileExtension>("Docs", "ArgumentConditionIOCustomExtensionList") };
-        var deep = new ACondition[] { Fn<ConditionIOTypeSelect>("type.directory", "ArgumentCommonIOFileDirectoryOption"), Fn<ConditionIOPathTextCompare>("\"deep\",type.in", "ArgumentCommonCustomTextValue|ArgumentConditionCommonTextConditionOption") };
 
         var copied = Check(Rule(docs, Fn<ActionIOCompressAtCustomPathWithCopy>("\"pack\",Custom,type.withdir", types)), "", "");
-        Check(Rule(deep, Fn<ActionIOCompressAtCustomPathWithMove>("\"moved\",Custom,type.withoutdir", types)), "", "");
+        Check(Rule(Deep, Fn<ActionIOCompressAtCustomPathWithMove>("\"moved\",Custom,type.withoutdir", types)), "", "");
 
         Assert.Equal("moved.fnz,pack.fnz", List(custom));
         Assert.Equal(3, copied.ZipCount);
@@ -270,5 +271,28 @@ public class IOTests : IDisposable
         Taltero.FS2012.Common.Util.CompressUtil.SaveAsDecompressedDirectory(Path.Combine(custom, "moved.fnz"), unpacked, new Taltero.FS2012.Common.Util.DecompressDisplayInfo());
         Assert.Equal("moved/,moved/d.docx,pack/,pack/a.txt,pack/sub/,pack/sub/c.txt,pack/sub/deep/,pack/sub/deep/d.docx", List(unpacked));
         Assert.Equal("a.txt,b.jpg,empty/,sub/,sub/c.txt,sub/deep/", List(Src));
+    }
+
+    [Fact]
+    public void CreateFileActions_WriteTheFileOfTheOptionWhereTheyName()
+    {
+        Check(Rule(Deep, Fn<ActionIOCreateFileToSource>("Memo", "ArgumentCommonIOFileList"), Fn<ActionIOCreateFileToDest>("Memo", "ArgumentCommonIOFileList")), "sub/deep,sub/deep", "sub/,sub/deep/,sub/deep/memo.txt");
+        Assert.Equal("hello", File.ReadAllText(Path.Combine(Src, "sub", "deep", "memo.txt")));
+        Assert.Equal("hello", File.ReadAllText(Path.Combine(Dst, "sub", "deep", "memo.txt")));
+
+        File.Delete(Path.Combine(Src, "sub", "deep", "memo.txt"));
+        Check(Rule(Deep, Fn<ActionIOCreateFileToBoth>("Memo", "ArgumentCommonIOFileList"), Fn<ActionIOCreateFileAtCustomPath>("Custom,Memo", "ArgumentActionIOPathList|ArgumentCommonIOFileList")), "sub/deep,sub/deep", "sub/,sub/deep/,sub/deep/memo.txt");
+        Assert.Equal("a.txt,b.jpg,empty/,sub/,sub/c.txt,sub/deep/,sub/deep/d.docx,sub/deep/memo.txt", List(Src));
+        Assert.Equal("hello", File.ReadAllText(Path.Combine(root, "custom", "memo.txt")));
+    }
+
+    [Fact]
+    public void DeleteAction_RemovesFilesAndFolderTreesFromTheSource()
+    {
+        var big = Fn<ConditionIOFileByteSize>("type.kb,1,>=", "ArgumentConditionIOByteSizeOption|ArgumentCommonCustomNumValue|ArgumentConditionCommonNumConditionOption");
+        var work = Check(Rule(new[] { big }, Fn<ActionIODelete>("", "")), "b.jpg", "");
+        Check(Rule(Deep, Fn<ActionIODelete>("", "")), "sub/deep", "");
+        Assert.Equal("a.txt,empty/,sub/,sub/c.txt", List(Src));
+        Assert.Equal(3, work.SourceTotalFileCount);
     }
 }
