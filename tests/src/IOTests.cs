@@ -34,7 +34,7 @@ public class IOTests : IDisposable
         // Rule options as RuleOptionForm would save them; init() publishes them to the arguments.
         RuleOptions options = RuleOptions.Instance;
         options.PathItemList = new List<OptionPathItem> { new OptionPathItem("Custom", Path.Combine(root, "custom")), new OptionPathItem("Mirror", Dst) };
-        options.RenameItemList = new List<OptionRenameItem> { new OptionRenameItem("Clean", new List<FKeyValuePair<string, string>> { new FKeyValuePair<string, string>("c.", "renamed-c.") }) };
+        options.RenameItemList = new List<OptionRenameItem> { new OptionRenameItem("Clean", new List<FKeyValuePair<string, string>> { new FKeyValuePair<string, string>("D.", "renamed-d.") }) };
         options.ExtensionItemList = new List<OptionExtensionItem> { new OptionExtensionItem("Docs", new List<string> { ".txt", ".docx" }) };
         options.FileItemList = new List<OptionFileItem> { new OptionFileItem("Memo", new FKeyValuePair<string, string>("memo.txt", "hello")) };
         options.DynamicScriptItemList = new List<OptionDynamicScriptItem>();
@@ -294,5 +294,22 @@ public class IOTests : IDisposable
         Check(Rule(Deep, Fn<ActionIODelete>("", "")), "sub/deep", "");
         Assert.Equal("a.txt,empty/,sub/,sub/c.txt", List(Src));
         Assert.Equal(3, work.SourceTotalFileCount);
+    }
+
+    // Renames change the planned destination names during analysis; the copies then go to the new names.
+    [Fact]
+    public void RenameActions_RenameThePlannedDestinations()
+    {
+        var work = Check(Rule(Files,
+            Fn<ActionIORename>("type.true,\"c.\",\"renamed-c.\"", "ArgumentCommonTrueFalse|ArgumentCommonCustomTextValue|ArgumentCommonCustomTextValue"),
+            Fn<ActionIORenameList>("type.false,Clean", "ArgumentCommonTrueFalse|ArgumentActionIORenameList"),
+            Copy("type.all")),
+            "a.txt,b.jpg,sub/c.txt,sub/deep/d.docx", "a.txt,b.jpg,sub/,sub/deep/,sub/deep/renamed-d.docx,sub/renamed-c.txt");
+
+        Assert.Equal(2, work.RenameCount);
+        string renamed = work.innerMessageData["RENAME"].GetRenderText(100);
+        Assert.Contains(Path.Combine(Dst, "sub", "renamed-c.txt"), renamed);
+        Assert.Contains(Path.Combine(Dst, "sub", "deep", "renamed-d.docx"), renamed);
+        Assert.Equal("a.txt,b.jpg,empty/,sub/,sub/c.txt,sub/deep/,sub/deep/d.docx", List(Src));
     }
 }
