@@ -739,10 +739,10 @@ namespace Taltero.FS2012.Common.IO
                 }
                 // These lines gather the source paths that at least one planned action covers
                 // inside the destination tree. Actions with a changed path are keyed on that path,
-                // and the others on their destination path, with duplicates removed by MoreLINQ
+                // and the other IO actions (a wait has no path) on their destination path, with duplicates removed by MoreLINQ
                 // DistinctBy.
                 var WorkSourceList = WorkActionList.Where(x => x is IChangedPathActionType).Where(x => AWork.isInPath(DestPath, (x as IChangedPathActionType).ChangedPath)).DistinctBy(x => (x as IChangedPathActionType).ChangedPath);
-                var WorkTargetList = WorkActionList.Where(x => !(x is IChangedPathActionType)).Where(x => AWork.isInPath(DestPath, (x as IActionIO).DestPath)).DistinctBy(x => (x as IActionIO).DestPath);
+                var WorkTargetList = WorkActionList.Where(x => x is IActionIO && !(x is IChangedPathActionType)).Where(x => AWork.isInPath(DestPath, (x as IActionIO).DestPath)).DistinctBy(x => (x as IActionIO).DestPath);
                 IEnumerable<string> AbleSourceList = WorkTargetList.Concat(WorkSourceList).DistinctBy(x => (x as IActionIO).DestPath).Select(x => (x as IActionIO).SourcePath).Distinct();
                 // Existing directories and existing files among those sources are split here.
                 // Paths that exist as neither drop out of both lists.

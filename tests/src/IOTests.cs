@@ -131,7 +131,7 @@ public class IOTests : IDisposable
 
     string Planned(WorkIO work)
     {
-        return string.Join(",", work.WorkActionList.Select(x => (x as IActionIO).SourcePath.Substring(Src.Length + 1)).OrderBy(x => x, StringComparer.Ordinal));
+        return string.Join(",", work.WorkActionList.OfType<IActionIO>().Select(x => x.SourcePath.Substring(Src.Length + 1)).OrderBy(x => x, StringComparer.Ordinal));
     }
 
     // Analyses and executes a work of one rule on an empty destination.
@@ -311,5 +311,22 @@ public class IOTests : IDisposable
         Assert.Contains(Path.Combine(Dst, "sub", "renamed-c.txt"), renamed);
         Assert.Contains(Path.Combine(Dst, "sub", "deep", "renamed-d.docx"), renamed);
         Assert.Equal("a.txt,b.jpg,empty/,sub/,sub/c.txt,sub/deep/,sub/deep/d.docx", List(Src));
+    }
+
+    [Fact]
+    public void JumpBreakAndWaitActions_SkipAFolderStopTheRulesOfAnEntryAndWait()
+    {
+        var jump = Rule(Deep, Fn<ActionIODirectoryJump>("", ""));
+        var stop = Rule(new[] { Fn<ConditionIOPathTextCompare>("\"c.t\",type.in", "ArgumentCommonCustomTextValue|ArgumentConditionCommonTextConditionOption") }, Fn<ActionCommonBreakPoint>("", ""));
+        var work = Work(jump, stop, Rule(Files, Fn<ActionCommonWait>("200", "ArgumentCommonCustomNumValue"), Copy("type.all")));
+
+        Analyse(work);
+        Assert.Equal("a.txt,b.jpg", Planned(work));
+        Assert.Equal(4, work.WorkActionList.Count);
+        Assert.Equal(new[] { 4, 3 }, new[] { work.SourceTotalFileCount, work.SourceTotalFolderCount });
+        var watch = System.Diagnostics.Stopwatch.StartNew();
+        Execute(work);
+        Assert.True(watch.ElapsedMilliseconds >= 400, watch.ElapsedMilliseconds.ToString());
+        Assert.Equal("a.txt,b.jpg", List(Dst));
     }
 }
