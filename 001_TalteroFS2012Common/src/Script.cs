@@ -242,7 +242,7 @@ using System.Runtime.Versioning;".Split('\n').ToList().Select(x => x.Replace("\r
 
             CompilerResults results = System.CodeDom.Compiler.CodeDomProvider.CreateProvider("C#").CompileAssemblyFromSource(compilerparams, source);
             GetErrorList.Clear();
-            if (results.Errors.Count > 0)
+            if (results.Errors.HasErrors)
             {
                 int tempLineNumber;
                 foreach (CompilerError err in results.Errors)

@@ -329,4 +329,43 @@ public class IOTests : IDisposable
         Assert.True(watch.ElapsedMilliseconds >= 400, watch.ElapsedMilliseconds.ToString());
         Assert.Equal("a.txt,b.jpg", List(Dst));
     }
+
+    // Script rules run on the work's script thread; their scripts use the seeded usings and the Reference folder.
+    [Fact]
+    public void ScriptRules_RunTheirScriptWhenAlwaysProgressOrWorkStateHolds()
+    {
+        var scripts = RuleOptions.Instance.DynamicScriptItemList;
+        scripts.Add(new OptionDynamicScriptItem("Always", new Script("File.WriteAllText(\"" + root + "/always\", new MailAddress(\"a@b.c\").Host);")));
+        scripts.Add(new OptionDynamicScriptItem("Progress", new Script("File.WriteAllText(\"" + root + "/progress\", Keys.A.ToString());")));
+        // SmtpClient, as in the seeded SendMail script, is obsolete in Mono's System.dll.
+        scripts.Add(new OptionDynamicScriptItem("Synced", new Script("SmtpClient smtp = new SmtpClient(); File.WriteAllText(\"" + root + "/synced\", \"done\");")));
+        Func<ACondition, string, RuleIO> scriptRule = (condition, script) =>
+        {
+            var rule = Rule(new[] { condition }, Fn<ActionDynamicScript>(script, "ArgumentCommonDynamicScriptList"), Fn<ActionCommonBreakPoint>("", ""));
+            rule.DestType = EnumRuleDest.DynamicScript;
+            return rule;
+        };
+        string include = OptionManager.Instance.Include;
+        try
+        {
+            OptionManager.Instance.Include = "using System.IO;\nusing System.Net.Mail;\nusing System.Reflection;\nusing System.Text;\nusing System.Windows.Forms;\nusing System;";
+            var work = Work(scriptRule(Fn<ConditionDynamicAlways>("", ""), "Always"),
+                scriptRule(Fn<ConditionDynamicProgressState>("type.false,100,==", "ArgumentCommonTrueFalse|ArgumentCommonCustomNumValue|ArgumentConditionCommonNumConditionOption"), "Progress"),
+                scriptRule(Fn<ConditionDynamicWorkState>("type.synced", "ArgumentConditionDynamicWorkStateOption"), "Synced"));
+
+            Until(() => File.Exists(Path.Combine(root, "always")));
+            Assert.Equal("b.c", File.ReadAllText(Path.Combine(root, "always")));
+            Assert.False(File.Exists(Path.Combine(root, "progress")));
+            Analyse(work);
+            Until(() => File.Exists(Path.Combine(root, "progress")));
+            Assert.Equal("A", File.ReadAllText(Path.Combine(root, "progress")));
+            Assert.False(File.Exists(Path.Combine(root, "synced")));
+            Execute(work);
+            Until(() => File.Exists(Path.Combine(root, "synced")));
+        }
+        finally
+        {
+            OptionManager.Instance.Include = include;
+        }
+    }
 }
