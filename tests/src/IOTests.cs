@@ -368,4 +368,29 @@ public class IOTests : IDisposable
             OptionManager.Instance.Include = include;
         }
     }
+
+    [Fact]
+    public void RunningWork_PausesResumesAndStops()
+    {
+        var work = Work(Rule(Files, Fn<ActionCommonWait>("300", "ArgumentCommonCustomNumValue"), Copy("type.all")));
+        Analyse(work);
+        Func<string> copied = () => string.Join(",", Directory.GetFiles(Dst, "*", SearchOption.AllDirectories).Where(x => new FileInfo(x).Length > 0).Select(Path.GetFileName).OrderBy(x => x));
+
+        WorkManager.Instance.ExecuteOne(work.WorkName);
+        // Paused once the first wait runs, as a user pauses a running work.
+        Until(() => work.m_StateDisplayPlus == ResourceManager.GetString("Tool.Display.Rule.Wait"));
+        work.Pause();
+        Thread.Sleep(700);
+        Assert.Equal("", copied());
+        Assert.Equal(ResourceManager.GetString("Tool.Information.Work.Paused"), work.StateDisplay);
+        work.Resume();
+        Until(() => copied() != "");
+        work.Stop();
+        Until(() => !work.WorkThread.IsAlive);
+        string atStop = copied();
+        Thread.Sleep(400);
+        Assert.Equal(atStop, copied());
+        Assert.Single(atStop.Split(','));
+        Assert.NotEqual(EnumWorkState.ExecuteComplete, work.WorkState);
+    }
 }
