@@ -183,10 +183,14 @@ public class IOTests : IDisposable
         try
         {
             OptionManager.Instance.DefaultActionType = EnumDefaultActionType.Copy;
+            // In the Single work type: one batch analyses the ready works, the next executes the analysed ones.
             var copy = Work();
-            Analyse(copy);
+            WorkManager.Instance.AnalysisSingle(() => { });
+            Until(() => WorkManager.Instance.SingleThread == null);
             Assert.Equal("a.txt,b.jpg,empty,sub,sub/c.txt,sub/deep,sub/deep/d.docx", Planned(copy));
-            Execute(copy);
+            WorkManager.Instance.ExecuteSingle(() => { });
+            Until(() => WorkManager.Instance.SingleThread == null);
+            Assert.Equal(EnumWorkState.ExecuteComplete, copy.WorkState);
             Assert.Equal(tree, List(Dst));
             Assert.Equal(tree, List(Src));
 
@@ -240,7 +244,9 @@ public class IOTests : IDisposable
         var docs = new[] { Fn<ConditionIOFileExtension>("Docs", "ArgumentConditionIOCustomExtensionList") };
         const string docsPlanned = "a.txt,sub/c.txt,sub/deep/d.docx", docsCopied = "a.txt,sub/,sub/c.txt,sub/deep/,sub/deep/d.docx";
 
-        Assert.Equal(3, Check(Rule(docs, Copy("type.all")), docsPlanned, docsCopied).DestTotalFileCount);
+        var copy = Check(Rule(docs, Copy("type.all")), docsPlanned, docsCopied);
+        Assert.Equal(3, copy.DestTotalFileCount);
+        Assert.Contains(Path.Combine(Dst, "sub", "c.txt"), copy.innerMessageData["LOG"].GetRenderText(100));
         // Entries sent outside the destination count as filtered, and not as destination files.
         var elsewhere = Check(Rule(docs, CopyTo("Custom", "type.withoutdir")), docsPlanned, "");
         Assert.Equal("a.txt,c.txt,d.docx", List(custom));
