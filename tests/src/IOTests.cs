@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using Taltero.FS2012.Common;
 using Taltero.FS2012.Common.IO;
+using Taltero.FS2012.Common.Util;
 using Taltero.SPS2012.Tool.UI.Core;
 using Xunit;
 using OptionManager = Taltero.FS2012.Common.OptionManager;
@@ -273,8 +274,8 @@ public class IOTests : IDisposable
         Assert.Equal("moved.fnz,pack.fnz", List(custom));
         Assert.Equal(3, copied.ZipCount);
         Assert.Contains(Path.Combine(custom, "pack.fnz"), copied.innerMessageData["ZIP"].GetRenderText(100));
-        Taltero.FS2012.Common.Util.CompressUtil.SaveAsDecompressedDirectory(Path.Combine(custom, "pack.fnz"), unpacked, new Taltero.FS2012.Common.Util.DecompressDisplayInfo());
-        Taltero.FS2012.Common.Util.CompressUtil.SaveAsDecompressedDirectory(Path.Combine(custom, "moved.fnz"), unpacked, new Taltero.FS2012.Common.Util.DecompressDisplayInfo());
+        CompressUtil.SaveAsDecompressedDirectory(Path.Combine(custom, "pack.fnz"), unpacked, new DecompressDisplayInfo());
+        CompressUtil.SaveAsDecompressedDirectory(Path.Combine(custom, "moved.fnz"), unpacked, new DecompressDisplayInfo());
         Assert.Equal("moved/,moved/d.docx,pack/,pack/a.txt,pack/sub/,pack/sub/c.txt,pack/sub/deep/,pack/sub/deep/d.docx", List(unpacked));
         Assert.Equal("a.txt,b.jpg,empty/,sub/,sub/c.txt,sub/deep/", List(Src));
     }
