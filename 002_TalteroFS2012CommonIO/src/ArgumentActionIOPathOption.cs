@@ -101,7 +101,7 @@ namespace Taltero.FS2012.Common.IO
                 
                     // Only the file name is kept: "C:\src\a\b.txt" into "D:\out" gives
                     // "D:\out\b.txt".
-                    return Path.Combine(SourceDest, sourcePath.Split('\\').LastOrDefault());
+                    return Path.Combine(SourceDest, sourcePath.Split('\\', '/').LastOrDefault());
                 
                 
             } });
@@ -111,9 +111,9 @@ namespace Taltero.FS2012.Common.IO
                 var SourceDest = args[0] as string;
                 var sourcePath = args[1] as string;
                 var DestinationDir = args[2] as string;
-                // Every occurrence of args[2] in the source path is replaced, so "C:\src\a\b.txt"
-                // with "C:\src" and "D:\out" gives "D:\out\a\b.txt".
-                return sourcePath.Replace(DestinationDir, SourceDest);
+                // Every occurrence of args[2] (a work root, ending with the separator) in the source
+                // path is removed, so "C:\src\a\b.txt" with "C:\src\" and "D:\out" gives "D:\out\a\b.txt".
+                return Path.Combine(SourceDest, sourcePath.Replace(DestinationDir, string.Empty));
             } 
             
             });

@@ -175,11 +175,11 @@ namespace Taltero.FS2012.Common.IO
             }
             set
             {
-                // The stored path always ends with a backslash, so later code can build a
+                // The stored path always ends with the directory separator, so later code can build a
                 // destination path by string replacement (pathName.Replace(SourcePath, DestPath))
                 // and compare paths segment for segment. A value that already ends with one is
                 // kept as it is.
-                m_SourcePath = (value.LastOrDefault() != '\\') ? value + '\\' : value;
+                m_SourcePath = (value.LastOrDefault() != Path.DirectorySeparatorChar) ? value + Path.DirectorySeparatorChar : value;
             }
         }
         public string DestPath
@@ -190,9 +190,9 @@ namespace Taltero.FS2012.Common.IO
             }
             set
             {
-                // Same rule as SourcePath: a trailing backslash is added when missing, so the
+                // Same rule as SourcePath: a trailing separator is added when missing, so the
                 // prefix swap from source to destination keeps the separator.
-                m_DestPath = (value.LastOrDefault() != '\\') ? value + '\\' : value;
+                m_DestPath = (value.LastOrDefault() != Path.DirectorySeparatorChar) ? value + Path.DirectorySeparatorChar : value;
             }
         }
 
@@ -739,10 +739,10 @@ namespace Taltero.FS2012.Common.IO
                 }
                 // These lines gather the source paths that at least one planned action covers
                 // inside the destination tree. Actions with a changed path are keyed on that path,
-                // and the others on their destination path, with duplicates removed by MoreLINQ
+                // and the other IO actions (a wait has no path) on their destination path, with duplicates removed by MoreLINQ
                 // DistinctBy.
                 var WorkSourceList = WorkActionList.Where(x => x is IChangedPathActionType).Where(x => AWork.isInPath(DestPath, (x as IChangedPathActionType).ChangedPath)).DistinctBy(x => (x as IChangedPathActionType).ChangedPath);
-                var WorkTargetList = WorkActionList.Where(x => !(x is IChangedPathActionType)).Where(x => AWork.isInPath(DestPath, (x as IActionIO).DestPath)).DistinctBy(x => (x as IActionIO).DestPath);
+                var WorkTargetList = WorkActionList.Where(x => x is IActionIO && !(x is IChangedPathActionType)).Where(x => AWork.isInPath(DestPath, (x as IActionIO).DestPath)).DistinctBy(x => (x as IActionIO).DestPath);
                 IEnumerable<string> AbleSourceList = WorkTargetList.Concat(WorkSourceList).DistinctBy(x => (x as IActionIO).DestPath).Select(x => (x as IActionIO).SourcePath).Distinct();
                 // Existing directories and existing files among those sources are split here.
                 // Paths that exist as neither drop out of both lists.
@@ -754,8 +754,8 @@ namespace Taltero.FS2012.Common.IO
                 // For each covered folder (and each covered file's folder), except the source root
                 // itself, every ancestor up to the source root is added. Parents of a kept entry
                 // therefore do not count as filtered. Paths are compared case-insensitively with
-                // all backslashes removed.
-                foreach (string dir in tempDirectoryList.Concat(tempDestFileList).Distinct().Where(x => x.Replace("\\", string.Empty).ToLower() != SourcePath.Replace("\\", string.Empty).ToLower()))
+                // all directory separators removed.
+                foreach (string dir in tempDirectoryList.Concat(tempDestFileList).Distinct().Where(x => x.Replace(Path.DirectorySeparatorChar.ToString(), string.Empty).ToLower() != SourcePath.Replace(Path.DirectorySeparatorChar.ToString(), string.Empty).ToLower()))
                 {
                     DirectoryInfo parent = new DirectoryInfo(dir);
                     tempHierarchiList.Add(dir);
@@ -765,7 +765,7 @@ namespace Taltero.FS2012.Common.IO
                         // under SourcePath, or the loop runs on up to the drive root, where Parent
                         // is null.
                         string Hi = parent.Parent.FullName;
-                        if (SourcePath.Replace("\\", string.Empty).ToLower() == Hi.Replace("\\", string.Empty).ToLower())
+                        if (SourcePath.Replace(Path.DirectorySeparatorChar.ToString(), string.Empty).ToLower() == Hi.Replace(Path.DirectorySeparatorChar.ToString(), string.Empty).ToLower())
                         {
                             break;
                         }
