@@ -76,6 +76,9 @@ namespace Taltero.SPS2012.Tool.UI.Forms
                     if (this.cbxLibrary.Items.Count > 0)
                         this.cbxLibrary.SelectedIndex = 0;
 
+                    // One login at a time: logout goes through the main window.
+                    this.btnOK.FEnabled = false;
+
                     MainForm main = this.Owner as MainForm;
                     if (main != null)
                         main.ResourceSetting();
