@@ -388,8 +388,9 @@ namespace Taltero.SPS2012.Tool.UI.Common
 			try
 			{
 				// This index needs at least seven families in the shared collection. If fewer
-				// loaded, the exception is swallowed and the designer font stays.
-				this.lblTitleLogoText.Font = new Font(FSForm.privateFont.Families[6], 12f, FontStyle.Bold);
+				// loaded, the exception is swallowed and the designer font stays. The font is made by
+				// family name: libgdiplus cannot measure a font made from a private collection's family.
+				this.lblTitleLogoText.Font = new Font(FSForm.privateFont.Families[6].Name, 12f, FontStyle.Bold);
 			}
 			catch
 			{

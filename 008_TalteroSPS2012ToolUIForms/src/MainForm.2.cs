@@ -96,12 +96,14 @@ namespace Taltero.SPS2012.Tool.UI.Forms
             {
                 // privateFont must hold at least eight families, since indexes 0, 6 and 7 are read
                 // here and 1 and 2 in ResourceSettingEng; fewer throws IndexOutOfRangeException.
-                lblCloseCurrentState.Font = new Font(privateFont.Families[0], 12, FontStyle.Bold);
-                lblOpenCurrentState.Font = new Font(privateFont.Families[0], 12, FontStyle.Bold);
-                lblCloseDefaultInfo.Font = new Font(privateFont.Families[0], 12, FontStyle.Bold);
-                lblOpenDefaultInfo.Font = new Font(privateFont.Families[0], 12, FontStyle.Bold);
-                lblCloseWorkResult.Font = new Font(privateFont.Families[0], 12, FontStyle.Bold);
-                lblOpenWorkResult.Font = new Font(privateFont.Families[0], 12, FontStyle.Bold);
+                // Fonts are made by family name (here and below): libgdiplus cannot measure a font
+                // made from a private collection's family, and the placeholder fonts are installed.
+                lblCloseCurrentState.Font = new Font(privateFont.Families[0].Name, 12, FontStyle.Bold);
+                lblOpenCurrentState.Font = new Font(privateFont.Families[0].Name, 12, FontStyle.Bold);
+                lblCloseDefaultInfo.Font = new Font(privateFont.Families[0].Name, 12, FontStyle.Bold);
+                lblOpenDefaultInfo.Font = new Font(privateFont.Families[0].Name, 12, FontStyle.Bold);
+                lblCloseWorkResult.Font = new Font(privateFont.Families[0].Name, 12, FontStyle.Bold);
+                lblOpenWorkResult.Font = new Font(privateFont.Families[0].Name, 12, FontStyle.Bold);
             }
             #endregion
 
@@ -113,10 +115,10 @@ namespace Taltero.SPS2012.Tool.UI.Forms
 
             if (OptionManager.ModernUI == false)
             {
-                btnShowCommonOption.Font = new Font(privateFont.Families[7], 8.25F, FontStyle.Bold);
-                btnShowRuleOption.Font = new Font(privateFont.Families[7], 8.25F, FontStyle.Bold);
-                btnShowRule.Font = new Font(privateFont.Families[7], 8.25F, FontStyle.Bold);
-                btnProductInfo.Font = new Font(privateFont.Families[7], 8.25F, FontStyle.Bold);
+                btnShowCommonOption.Font = new Font(privateFont.Families[7].Name, 8.25F, FontStyle.Bold);
+                btnShowRuleOption.Font = new Font(privateFont.Families[7].Name, 8.25F, FontStyle.Bold);
+                btnShowRule.Font = new Font(privateFont.Families[7].Name, 8.25F, FontStyle.Bold);
+                btnProductInfo.Font = new Font(privateFont.Families[7].Name, 8.25F, FontStyle.Bold);
             }
 
             tsbtnNewWork.Text = ResourceManager.GetString("Tool.Display.Main.AddWork");
@@ -130,17 +132,17 @@ namespace Taltero.SPS2012.Tool.UI.Forms
 
             if (OptionManager.ModernUI == false)
             {
-                btnWorkDelete.Font = new Font(privateFont.Families[6], 8.25F, FontStyle.Bold);
-                tsbtnNewWork.Font = new Font(privateFont.Families[6], 8.25F, FontStyle.Bold);
+                btnWorkDelete.Font = new Font(privateFont.Families[6].Name, 8.25F, FontStyle.Bold);
+                tsbtnNewWork.Font = new Font(privateFont.Families[6].Name, 8.25F, FontStyle.Bold);
 
                 //New 작업추가 비율
                 tsbtnNewWork.Size = new Size(77, tsbtnNewWork.Size.Height);
 
-                btnWorkModify.Font = new Font(privateFont.Families[6], 8.25F, FontStyle.Bold);
+                btnWorkModify.Font = new Font(privateFont.Families[6].Name, 8.25F, FontStyle.Bold);
 
-                lblSourceInfo.Font = new Font(privateFont.Families[6], 8.25F, FontStyle.Bold);
-                lblTargetInfo.Font = new Font(privateFont.Families[6], 8.25F, FontStyle.Bold);
-                lblFilterInfo.Font = new Font(privateFont.Families[6], 8.25F, FontStyle.Bold);
+                lblSourceInfo.Font = new Font(privateFont.Families[6].Name, 8.25F, FontStyle.Bold);
+                lblTargetInfo.Font = new Font(privateFont.Families[6].Name, 8.25F, FontStyle.Bold);
+                lblFilterInfo.Font = new Font(privateFont.Families[6].Name, 8.25F, FontStyle.Bold);
             }
 
             lblSource.Text = ResourceManager.GetString("Tool.Display.Work.SourcePath");
@@ -149,9 +151,9 @@ namespace Taltero.SPS2012.Tool.UI.Forms
 
             if (OptionManager.ModernUI == false)
             {
-                lblSource.Font = new Font(privateFont.Families[6], 8.25F, FontStyle.Bold);
-                lblTarget.Font = new Font(privateFont.Families[6], 8.25F, FontStyle.Bold);
-                lblFileSize.Font = new Font(privateFont.Families[6], 8.25F, FontStyle.Bold);
+                lblSource.Font = new Font(privateFont.Families[6].Name, 8.25F, FontStyle.Bold);
+                lblTarget.Font = new Font(privateFont.Families[6].Name, 8.25F, FontStyle.Bold);
+                lblFileSize.Font = new Font(privateFont.Families[6].Name, 8.25F, FontStyle.Bold);
             }
 
             tsmShow.Text = ResourceManager.GetString("Tool.Display.Main.TrayShow");
@@ -288,28 +290,28 @@ namespace Taltero.SPS2012.Tool.UI.Forms
             #region Label
             if (OptionManager.ModernUI == false)
             {
-                lblCloseCurrentState.Font = new Font(privateFont.Families[0], 12, FontStyle.Bold);
-                lblOpenCurrentState.Font = new Font(privateFont.Families[0], 12, FontStyle.Bold);
-                lblCloseDefaultInfo.Font = new Font(privateFont.Families[0], 12, FontStyle.Bold);
-                lblOpenDefaultInfo.Font = new Font(privateFont.Families[0], 12, FontStyle.Bold);
-                lblCloseWorkResult.Font = new Font(privateFont.Families[0], 12, FontStyle.Bold);
-                lblOpenWorkResult.Font = new Font(privateFont.Families[0], 12, FontStyle.Bold);
+                lblCloseCurrentState.Font = new Font(privateFont.Families[0].Name, 12, FontStyle.Bold);
+                lblOpenCurrentState.Font = new Font(privateFont.Families[0].Name, 12, FontStyle.Bold);
+                lblCloseDefaultInfo.Font = new Font(privateFont.Families[0].Name, 12, FontStyle.Bold);
+                lblOpenDefaultInfo.Font = new Font(privateFont.Families[0].Name, 12, FontStyle.Bold);
+                lblCloseWorkResult.Font = new Font(privateFont.Families[0].Name, 12, FontStyle.Bold);
+                lblOpenWorkResult.Font = new Font(privateFont.Families[0].Name, 12, FontStyle.Bold);
             }
             #endregion
 
             #region Button
             if (OptionManager.ModernUI == false)
             {
-                btnShowCommonOption.Font = new Font(privateFont.Families[1], 8.25F, FontStyle.Bold);
-                btnShowRuleOption.Font = new Font(privateFont.Families[7], 8.25F, FontStyle.Bold);
-                btnShowRule.Font = new Font(privateFont.Families[7], 8.25F, FontStyle.Bold);
+                btnShowCommonOption.Font = new Font(privateFont.Families[1].Name, 8.25F, FontStyle.Bold);
+                btnShowRuleOption.Font = new Font(privateFont.Families[7].Name, 8.25F, FontStyle.Bold);
+                btnShowRule.Font = new Font(privateFont.Families[7].Name, 8.25F, FontStyle.Bold);
 
                 // Shortens the caption to fit the button, for example "Product Information"
                 // becomes "Product Info"; it only works because ResourceSetting already set the
                 // full text.
                 btnProductInfo.Text = btnProductInfo.Text.Replace("rmation", string.Empty);
-                btnProductInfo.Font = new Font(privateFont.Families[1], 8.25F, FontStyle.Bold);
-                tsbtnNewWork.Font = new Font(privateFont.Families[0], 9, FontStyle.Bold);
+                btnProductInfo.Font = new Font(privateFont.Families[1].Name, 8.25F, FontStyle.Bold);
+                tsbtnNewWork.Font = new Font(privateFont.Families[0].Name, 9, FontStyle.Bold);
             }
             else
             {
@@ -322,19 +324,19 @@ namespace Taltero.SPS2012.Tool.UI.Forms
 
             if (OptionManager.ModernUI == false)
             {
-                btnWorkModify.Font = new Font(privateFont.Families[0], 9, FontStyle.Bold);
-                btnWorkDelete.Font = new Font(privateFont.Families[0], 9, FontStyle.Bold);
+                btnWorkModify.Font = new Font(privateFont.Families[0].Name, 9, FontStyle.Bold);
+                btnWorkDelete.Font = new Font(privateFont.Families[0].Name, 9, FontStyle.Bold);
 
-                lblSourceInfo.Font = new Font(privateFont.Families[2], 8.25F, FontStyle.Bold);
-                lblTargetInfo.Font = new Font(privateFont.Families[2], 8.25F, FontStyle.Bold);
+                lblSourceInfo.Font = new Font(privateFont.Families[2].Name, 8.25F, FontStyle.Bold);
+                lblTargetInfo.Font = new Font(privateFont.Families[2].Name, 8.25F, FontStyle.Bold);
                 // "Destination" becomes "Dest"; a resource without "ination" is left unchanged.
                 lblTargetInfo.Text = lblTargetInfo.Text.Replace("ination", string.Empty);
-                lblFilterInfo.Font = new Font(privateFont.Families[2], 8.25F, FontStyle.Bold);
+                lblFilterInfo.Font = new Font(privateFont.Families[2].Name, 8.25F, FontStyle.Bold);
 
-                lblSource.Font = new Font(privateFont.Families[2], 8.25F, FontStyle.Bold);
-                lblTarget.Font = new Font(privateFont.Families[2], 8.25F, FontStyle.Bold);
+                lblSource.Font = new Font(privateFont.Families[2].Name, 8.25F, FontStyle.Bold);
+                lblTarget.Font = new Font(privateFont.Families[2].Name, 8.25F, FontStyle.Bold);
                 lblTarget.Text = lblTarget.Text.Replace("ination", string.Empty);
-                lblFileSize.Font = new Font(privateFont.Families[2], 8.25F, FontStyle.Bold);
+                lblFileSize.Font = new Font(privateFont.Families[2].Name, 8.25F, FontStyle.Bold);
 
                 #region 총 크기
                 // These pairs are laid out again because the fonts above changed their widths.
