@@ -130,12 +130,13 @@ namespace Taltero.FS2012.Common
                     // Dates after the moment the control is created cannot be picked.
                     dtPicker.MaxDate = System.DateTime.Now;
                     // The first data argument is the display format, and the width is measured
-                    // from that format text plus room for the drop-down button.
+                    // from that format text plus room for the drop-down button, in the default font
+                    // (Mono's TextRenderer refuses a null font).
                     if (this.DataArgs != null)
                     {
                         dtPicker.Format = DateTimePickerFormat.Custom;
                         dtPicker.CustomFormat = this.DataArgs[0] as String;
-                        dtPicker.Width = TextRenderer.MeasureText(this.DataArgs[0] as String, null).Width + 18;
+                        dtPicker.Width = TextRenderer.MeasureText(this.DataArgs[0] as String, Control.DefaultFont).Width + 18;
                     }
                     dtPicker.Visible = true;
                     ArgumentControl = dtPicker;

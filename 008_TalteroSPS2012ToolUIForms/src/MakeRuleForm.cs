@@ -446,8 +446,9 @@ namespace Taltero.SPS2012.Tool.UI.Forms
                             (control as NumericUpDown).BorderStyle = BorderStyle.FixedSingle;
                         }
                         // Sized to fit the text of Maximum plus 18 pixels for the spin buttons;
-                        // for a Maximum of 100 that is the width of "100" plus 18.
-                        control.Width = TextRenderer.MeasureText((control as NumericUpDown).Maximum.ToString(), null).Width + 18;
+                        // for a Maximum of 100 that is the width of "100" plus 18. The default font is
+                        // named, as Mono's TextRenderer refuses a null font.
+                        control.Width = TextRenderer.MeasureText((control as NumericUpDown).Maximum.ToString(), Control.DefaultFont).Width + 18;
                     }
                     else
                     {
