@@ -389,7 +389,11 @@ namespace Taltero.SPS2012.Tool.UI.Common
 			{
 				// This index needs at least seven families in the shared collection. If fewer
 				// loaded, the exception is swallowed and the designer font stays.
-				this.lblTitleLogoText.Font = new Font(FSForm.privateFont.Families[6], 12f, FontStyle.Bold);
+				Font titleFont = new Font(FSForm.privateFont.Families[6], 12f, FontStyle.Bold);
+				// Measured here, so that a family libgdiplus loads but can't measure (its private
+				// fonts) also keeps the designer font instead of failing at the first text set.
+				titleFont.GetHeight();
+				this.lblTitleLogoText.Font = titleFont;
 			}
 			catch
 			{
