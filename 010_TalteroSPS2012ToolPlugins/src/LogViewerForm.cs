@@ -131,6 +131,9 @@ namespace Taltero.SPS2012.Tool.Plugins
 
             try
             {
+                // Loading the rule options sets the log path from their LOG item, as in the main
+                // program, so the viewer reads the folder the program writes to.
+                UI.Core.OptionManager.Instance.ToString();
                 // Date folders are listed as nodes whose Tag is the folder path. A double-click
                 // loads them. Failures here, such as a missing log root, are ignored.
                 foreach (string dir in System.IO.Directory.GetDirectories(LogManager.Settings.Path).ToArray())
@@ -561,8 +564,9 @@ namespace Taltero.SPS2012.Tool.Plugins
                         if (WorkNames.Contains(data.TableName))
                         {
                             TreeNode node = new TreeNode(data.TableName);
-                            // Refreshed work nodes get no rootDir.
-                            node.Tag = new SingleNodeTag() { Data = data, Name = data.TableName, Key = data.Namespace };
+                            // Refreshed work nodes keep today's folder as rootDir, as at startup, so
+                            // their tabs can be refreshed too.
+                            node.Tag = new SingleNodeTag() { Data = data, Name = data.TableName, Key = data.Namespace, rootDir = System.IO.Path.Combine(LogManager.Settings.Path, System.DateTime.Now.ToString("yyyy-MM-dd")) };
                             trvExplorer.Nodes[0].Nodes.Add(node);
                         }
 
@@ -1263,8 +1267,7 @@ namespace Taltero.SPS2012.Tool.Plugins
                 string dir = obj.FileInfo.DirectoryName;
                 string logFile = obj.FileInfo.FullName;
 
-                // The first argument is true here. In Update the same file is loaded with false
-                // and its columns are renamed from ToolHeader.
+                // The first argument is true: the file's first line is its header.
                 DataTable table = LogFileToDataTable.Load(true, '|', dir, logFile, Encoding.UTF8);
                 grdLogs.DataSource = table;
                 ColumnHeaderRender();
@@ -1345,7 +1348,7 @@ namespace Taltero.SPS2012.Tool.Plugins
                     string logFile = obj.FileInfo.FullName;
                     int i = 0;
 
-                    DataTable table = LogFileToDataTable.Load(false, '|', dir, logFile, Encoding.UTF8);
+                    DataTable table = LogFileToDataTable.Load(true, '|', dir, logFile, Encoding.UTF8);
                     foreach (DataColumn col in table.Columns)
                     {
                         // Columns are renamed by position from ToolHeader. A file with more than
