@@ -49,7 +49,7 @@ public sealed class ApiListExporter
                     methodDisplay.ReturnType(item2.ReturnType.ToString());
                     methodDisplay.MethodName(item2.Name);
                     methodDisplay.Attributes(item2.Attributes.ToString());
-                    methodDisplay.Text(string.Format("{0}        {1}        {2}        {3}        {4}\r\n", new object[5]
+                    methodDisplay.Text(string.Format("{0}\t{1}\t{2}\t{3}\t{4}\r\n", new object[5]
                     {
                         applicationDefineStruct.AssemblyName(),
                         classDisplay.ClassName(),
