@@ -219,3 +219,40 @@ public class LogViewerTests : IDisposable
         Assert.Equal(new[] { "analysis start", "analysed" }, result.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Message"].Value));
     }
 }
+
+// examples/DevUtilities: the two developer utilities, run as the README runs the example.
+public class DevUtilitiesTests
+{
+    static readonly string folder = Path.GetFullPath(Path.Combine(Application.StartupPath, "..", "..", "examples", "DevUtilities", "bin"));
+
+    static readonly Lazy<string> output = new Lazy<string>(() =>
+    {
+        var start = new System.Diagnostics.ProcessStartInfo("mono", "\"" + Path.Combine(folder, "DevUtilities.exe") + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
+        using (var process = System.Diagnostics.Process.Start(start))
+        {
+            string text = process.StandardOutput.ReadToEnd();
+            process.WaitForExit();
+            Assert.Equal(0, process.ExitCode);
+            return text;
+        }
+    });
+
+    [Fact]
+    public void ExportPutsATabSeparatedListOfClassesAndMethodsOnTheClipboard()
+    {
+        var lines = output.Value.Split(new[] { "\r\n" }, StringSplitOptions.None);
+        Assert.Equal("application\tclass\tmethod\treturn_datatype\tmethod_scope", lines[0]);
+        Assert.Contains(lines, line => line.StartsWith("Taltero.SPS2012.Tool.UI.Core\tRuleManager\tGetRuleFile\tSystem.Void\t"));
+    }
+
+    [Fact]
+    public void MakeRuleLogicPutsSourceThatRebuildsEachRuleOnTheClipboard()
+    {
+        string source = output.Value.Substring(output.Value.IndexOf("public static void InitDefaultRule()"));
+        // The rules the example loaded from its folder (seeded there on its first start).
+        var rules = new Taltero.SPS2012.Tool.UI.Core.RuleManager();
+        rules.GetRuleFile(Path.Combine(folder, "Rules.xml"));
+        Assert.Equal(rules.RuleList.Count, source.Split(new[] { "= new RuleIO();" }, StringSplitOptions.None).Length - 1);
+        Assert.Contains("RuleManager.Instance.SetRuleFile(null, null);", source);
+    }
+}
