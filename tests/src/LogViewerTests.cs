@@ -49,7 +49,6 @@ public class LogViewerTests : IDisposable
     public void Dispose()
     {
         viewer.Close();
-        if (LogFindForm.Instance.Visible) LogFindForm.Instance.fsbtnExit_Click(null, EventArgs.Empty);
         MessageError.Instance.Shown -= CloseError;
         File.WriteAllBytes(OptionManager.OptionFilePath, savedFile);
         SetOptionInstance(savedOptions);
@@ -216,7 +215,9 @@ public class LogViewerTests : IDisposable
 
         typeof(LogFindForm).GetMethod("btnSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(find, new object[] { null, EventArgs.Empty });
         var result = (DataGridView)typeof(LogFindForm).GetField("grdResult", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(find);
-        Assert.Equal(new[] { "analysis start", "analysed" }, result.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Message"].Value));
+        var found = result.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Message"].Value).ToList();
+        find.fsbtnExit_Click(null, EventArgs.Empty);
+        Assert.Equal(new[] { "analysis start", "analysed" }, found);
     }
 }
 
