@@ -388,9 +388,12 @@ namespace Taltero.SPS2012.Tool.UI.Common
 			try
 			{
 				// This index needs at least seven families in the shared collection. If fewer
-				// loaded, the exception is swallowed and the designer font stays. The font is made by
-				// family name: libgdiplus cannot measure a font made from a private collection's family.
-				this.lblTitleLogoText.Font = new Font(FSForm.privateFont.Families[6].Name, 12f, FontStyle.Bold);
+				// loaded, the exception is swallowed and the designer font stays.
+				Font titleFont = new Font(FSForm.privateFont.Families[6], 12f, FontStyle.Bold);
+				// Measured here, so that a family libgdiplus loads but can't measure (its private
+				// fonts) also keeps the designer font instead of failing at the first text set.
+				titleFont.GetHeight();
+				this.lblTitleLogoText.Font = titleFont;
 			}
 			catch
 			{
