@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Taltero.FS2012.Common;
 using Taltero.FS2012.Common.Util;
+using Taltero.SPS2012.Tool.UI.Common;
 using Taltero.SPS2012.Tool.UI.Forms;
 using Xunit;
 
@@ -15,7 +16,7 @@ public class LoginTests
     static LoginForm Fill(string url, string user, string password)
     {
         LoginForm form = LoginForm.Instance;
-        form.Show();
+        if (!form.Visible) form.Show();
         form.txtURL.Text = url;
         form.txtUserID.Text = user;
         Find<TextBox>(form, "txtUserPW").Text = password;
@@ -23,32 +24,48 @@ public class LoginTests
         return form;
     }
 
+    // MainForm's login button: log in, then log out again through the same button (its confirm answered Yes).
     [Fact]
-    public void LoginListsTheSiteLibrariesAndKeepsTheUser()
+    public void LoginFromTheMainWindowListsTheLibrariesAndLogoutResetsIt()
     {
         string root = Path.Combine(Path.GetTempPath(), "LoginTests");
         Directory.CreateDirectory(Path.Combine(root, "sites", "docs", "Shared"));
         Directory.CreateDirectory(Path.Combine(root, "sites", "docs", "Reports"));
         Environment.SetEnvironmentVariable("TALTERO_SHAREPOINT_FOLDER", root);
-        LoginForm form = null;
+        EventHandler yes = (sender, e) => { var dialog = (Form)sender; dialog.BeginInvoke(new Action(() => dialog.DialogResult = DialogResult.Yes)); };
+        MessageConfirm.Instance.Shown += yes;
+        MainForm main = MainForm.Instance;
         try
         {
-            form = Fill("http://localhost/sites/docs", "DOM\\alice", "pw");
+            main.Show();
+            main.btnShowLogin.PerformClick();
+            LoginForm form = Fill("http://localhost/sites/docs", "DOM\\alice", "pw");
 
             OptionManager options = OptionManager.Instance;
-            Assert.NotNull(options.SPLogin);
-            Assert.Equal(2, options.LibraryCount);
-            Assert.Equal("DOM", options.Domain);
-            Assert.Equal("alice", Cryption.GetDecStringFromEncString(options.UserName, EnumDecKeyType.SP_USER, true));
+            Assert.Same(main, form.Owner);
             Assert.Equal(new[] { "Reports", "Shared" }, Find<ComboBox>(form, "cbxLibrary").Items.Cast<string>());
             Assert.Equal(ResourceManager.GetString("Tool.Information.Login.MappingSuccess"), Find<Label>(form, "lblDescription").Text);
+            Assert.Equal("alice", Cryption.GetDecStringFromEncString(options.UserName, EnumDecKeyType.SP_USER, true));
+            Assert.Contains("DOM\\alice / " + ResourceManager.GetString("Tool.Display.Work.Library") + " : 2", main.lblLoginInfo.Text);
+
+            form.fsbtnExit_Click(null, null);
+            main.btnShowLogin.PerformClick();
+
+            Assert.Null(options.SPLogin);
+            Assert.Equal(ResourceManager.GetString("Tool.Display.Common.CompanyInfo"), main.lblLoginInfo.Text);
+            Assert.Equal("http://localhost/sites/docs", LoginForm.Instance.txtURL.Text);
+            // The drive is unmapped: cancelling it again finds no connection.
+            Assert.NotEqual(0, WINAPI.NetworkDrive.WNetCancelConnection2(options.MappedDriveName, 0, 0));
         }
         finally
         {
-            if (OptionManager.Instance.MappedDriveName != null)
+            MessageConfirm.Instance.Shown -= yes;
+            if (OptionManager.Instance.SPLogin != null)
+            {
                 WINAPI.NetworkDrive.WNetCancelConnection2(OptionManager.Instance.MappedDriveName, 0, 0);
-            OptionManager.Instance.SPLogin = null;
-            if (form != null) form.fsbtnExit_Click(null, null);
+                OptionManager.Instance.SPLogin = null;
+            }
+            LoginForm.Instance.fsbtnExit_Click(null, null);
             Directory.Delete(root, true);
         }
     }
