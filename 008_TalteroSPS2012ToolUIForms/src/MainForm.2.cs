@@ -380,11 +380,6 @@ namespace Taltero.SPS2012.Tool.UI.Forms
             fsbtnExit.BackgroundImage = Resources.GotoTray;
             CloseFlag = false;
 
-            if (OptionManager.Instance.LogEnabled)
-            {
-                LogManager.WriteLog(LogType.INFO, ResourceManager.GetString("Tool.Information.LogViewer.ProgramStart"), string.Format("WorkName={0}", "FX-Sync"));
-            }
-
             SetStyle(ControlStyles.AllPaintingInWmPaint, true);
             SetStyle(ControlStyles.DoubleBuffer, true);
 
@@ -403,6 +398,12 @@ namespace Taltero.SPS2012.Tool.UI.Forms
                 RuleManager.Instance.GetRuleFile(null);
 
 #endregion
+
+            // Written once the rule options (and with them the log path) are loaded or seeded.
+            if (OptionManager.Instance.LogEnabled)
+            {
+                LogManager.WriteLog(LogType.INFO, ResourceManager.GetString("Tool.Information.LogViewer.ProgramStart"), string.Format("WorkName={0}", "FX-Sync"));
+            }
         }
 
         /// <summary>

@@ -100,6 +100,31 @@ public class FormsTests
         Assert.Empty(handlers.Except(attached).Except(new[] { "SystemEvents_TimeChanged" }));
     }
 
+    // The start as the README runs it, from another folder: the start row goes to the day's
+    // FX-Sync file under the log path of the options.
+    [Fact]
+    public void TheProgramStartsAndWritesItsStartRowUnderTheOptionsLogPath()
+    {
+        RuleOptions.Instance.ToString();
+        string log = Path.Combine(Taltero.FS2012.Common.Log.LogManager.Settings.Path, DateTime.Now.ToString("yyyy-MM-dd"), "N_FX-Sync.log");
+        Func<int> rows = () => File.Exists(log) ? File.ReadAllLines(log).Count(x => x.Contains(ResourceManager.GetString("Tool.Information.LogViewer.ProgramStart"))) : 0;
+        int before = rows();
+        var start = new ProcessStartInfo("mono", "\"" + Path.Combine(Application.StartupPath, "Taltero.SPS2012.Tool.UI.Forms.exe") + "\"") { WorkingDirectory = Path.GetTempPath(), UseShellExecute = false };
+        using (var program = Process.Start(start))
+        {
+            try
+            {
+                var clock = Stopwatch.StartNew();
+                while (rows() == before && !program.HasExited && clock.ElapsedMilliseconds < 60000) System.Threading.Thread.Sleep(200);
+                Assert.Equal(before + 1, rows());
+            }
+            finally
+            {
+                if (!program.HasExited) program.Kill();
+            }
+        }
+    }
+
     [Fact]
     public void ARuleMadeInRuleFormIsStoredByRuleManager()
     {
