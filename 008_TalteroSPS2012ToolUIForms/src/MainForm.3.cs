@@ -418,6 +418,34 @@ namespace Taltero.SPS2012.Tool.UI.Forms
             catch { }
         }
 
+        /// <summary>
+        /// The archive named on the double-clicked line of the Zip result: the left button lists
+        /// its entries, the right button extracts it beside itself.
+        /// </summary>
+        private void txtZipInfo_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                string line = txtZipInfo.Lines[txtZipInfo.GetLineFromCharIndex(txtZipInfo.GetCharIndexFromPosition(e.Location))];
+                string path = line.Substring(line.IndexOf('\t') + 1);
+                if (!File.Exists(path))
+                    return;
+
+                if (e.Button == MouseButtons.Right)
+                {
+                    DecompressForm decompress = new DecompressForm();
+                    decompress.Show(this);
+                    decompress.Decompress(path);
+                }
+                else
+                {
+                    CompressViewerForm.Instance.Render(path);
+                    CompressViewerForm.Instance.Show(this);
+                }
+            }
+            catch { }
+        }
+
         private void lblSourcePathValue_MouseHover(object sender, EventArgs e)
         {
             try

@@ -686,7 +686,6 @@ namespace Taltero.SPS2012.Tool.UI.Forms
             this.lblOpenWorkResult.Location = new System.Drawing.Point(50, 5);
             this.lblOpenWorkResult.Name = "lblOpenWorkResult";
             this.fsSptResultPage.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.fsSptResultPage.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
             this.fsSptResultPage.IsSplitterFixed = true;
             this.fsSptResultPage.Name = "fsSptResultPage";
             this.fsSptResultPage.Orientation = System.Windows.Forms.Orientation.Horizontal;
@@ -711,6 +710,8 @@ namespace Taltero.SPS2012.Tool.UI.Forms
             this.fsPanelResultPage.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fsPanelResultPage.Name = "fsPanelResultPage";
             this.fsPanelResultPage.Size = new System.Drawing.Size(724, 156);
+            // The result views fill the page below its title and buttons.
+            this.fsPanelResultPage.Padding = new System.Windows.Forms.Padding(3, 30, 3, 3);
             this.btnResultClose.Location = new System.Drawing.Point(3, 3);
             this.btnResultClose.Name = "btnResultClose";
             this.btnResultClose.Size = new System.Drawing.Size(22, 22);
@@ -758,34 +759,25 @@ namespace Taltero.SPS2012.Tool.UI.Forms
             this.btnRename.Click += new System.EventHandler(this.btnRename_Click);
             this.btnRename.MouseEnter += new System.EventHandler(this.btnRename_MouseEnter);
             this.btnRename.MouseLeave += new System.EventHandler(this.ToolTipLeave);
-            this.txtLogInfo.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.txtLogInfo.Location = new System.Drawing.Point(3, 30);
+            this.txtLogInfo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtLogInfo.Name = "txtLogInfo";
             this.txtLogInfo.ReadOnly = true;
-            this.txtLogInfo.Size = new System.Drawing.Size(718, 123);
-            this.txtZipInfo.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.txtZipInfo.Location = new System.Drawing.Point(3, 30);
+            this.txtZipInfo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtZipInfo.Name = "txtZipInfo";
             this.txtZipInfo.ReadOnly = true;
-            this.txtZipInfo.Size = new System.Drawing.Size(718, 123);
             this.txtZipInfo.Visible = false;
-            this.txtErrorInfo.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.txtErrorInfo.Location = new System.Drawing.Point(3, 30);
+            this.txtZipInfo.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.txtZipInfo_MouseDoubleClick);
+            this.txtErrorInfo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtErrorInfo.Name = "txtErrorInfo";
             this.txtErrorInfo.ReadOnly = true;
-            this.txtErrorInfo.Size = new System.Drawing.Size(718, 123);
             this.txtErrorInfo.Visible = false;
-            this.txtFilterInfo.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.txtFilterInfo.Location = new System.Drawing.Point(3, 30);
+            this.txtFilterInfo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtFilterInfo.Name = "txtFilterInfo";
             this.txtFilterInfo.ReadOnly = true;
-            this.txtFilterInfo.Size = new System.Drawing.Size(718, 123);
             this.txtFilterInfo.Visible = false;
-            this.txtRenameInfo.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.txtRenameInfo.Location = new System.Drawing.Point(3, 30);
+            this.txtRenameInfo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtRenameInfo.Name = "txtRenameInfo";
             this.txtRenameInfo.ReadOnly = true;
-            this.txtRenameInfo.Size = new System.Drawing.Size(718, 123);
             this.txtRenameInfo.Visible = false;
             // 
             // Tray, cmsTray

@@ -96,7 +96,7 @@ public class FormsTests
             .Where(x => x.GetParameters().Length == 2 && x.GetParameters()[0].ParameterType == typeof(object) && typeof(EventArgs).IsAssignableFrom(x.GetParameters()[1].ParameterType))
             .Select(x => x.Name);
         // SystemEvents_TimeChanged goes to SystemEvents in the constructor, not to a control.
-        Assert.Equal(55, handlers.Count());
+        Assert.Equal(56, handlers.Count());
         Assert.Empty(handlers.Except(attached).Except(new[] { "SystemEvents_TimeChanged" }));
     }
 
