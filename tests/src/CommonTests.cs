@@ -59,14 +59,18 @@ public class CommonTests
         }
     }
 
-    // 007/OptionManager offers the conditions and actions that implement CurrentType or ICommon.
+    // 007/OptionManager offers every condition and action class of 001 and 002 (those that
+    // implement CurrentType or ICommon).
     [Fact]
-    public void EveryConditionAndActionOfTheStartupFolderIsOffered()
+    public void EveryConditionAndActionIsOfferedByTheTypeListsOfCoreOptionManager()
     {
-        var functions = OptionManager.GetRefAssemblies().SelectMany(a => a.GetTypes())
+        var functions = typeof(ConditionDynamicAlways).Assembly.GetTypes().Concat(typeof(Taltero.FS2012.Common.IO.WorkIO).Assembly.GetTypes())
             .Where(t => t.IsSubclassOf(typeof(ARuleFunction)) && !t.IsAbstract).ToList();
-        Assert.Contains(typeof(ConditionDynamicAlways), functions);
-        Assert.All(functions, t => Assert.True(t.GetInterfaces().Contains(OptionManager.Instance.CurrentType) || t.GetInterfaces().Contains(typeof(ICommon)), t.Name));
+        var core = Taltero.SPS2012.Tool.UI.Core.OptionManager.Instance;
+        var offered = core.GetCurrentConditionTypes.Concat(core.GetCurrentActionTypes).ToList();
+
+        Assert.Equal(28, functions.Count);
+        Assert.Empty(functions.Except(offered));
     }
 
     // Every key that the sources read with a literal resolves in the Korean (neutral) and the en-US set.

@@ -304,7 +304,7 @@ public class FormsTests
         // A root path label shows its folder in a tooltip while the mouse is over it.
         main.lblRootSource.Text = Application.StartupPath;
         typeof(Control).GetMethod("OnMouseEnter", All).Invoke(main.lblRootSource, new object[] { EventArgs.Empty });
-        Assert.Equal(1, MessageHelper.Instance.ToolTipCollection.Count);
+        Assert.Single(MessageHelper.Instance.ToolTipCollection);
         typeof(Control).GetMethod("OnMouseLeave", All).Invoke(main.lblRootSource, new object[] { EventArgs.Empty });
         Assert.Empty(MessageHelper.Instance.ToolTipCollection);
     }

@@ -29,11 +29,11 @@ public class LogTests
     }
 
     [Fact]
-    public void WriteException_IsOneRowOfTheFxSyncErrorFile()
+    public void PublishedException_IsOneRowOfTheFxSyncErrorFile()
     {
         string message = "boom" + Guid.NewGuid().ToString("N");
         try { throw new InvalidOperationException(message, new Exception("inner")); }
-        catch (Exception ex) { LogManager.WriteException(ex); }
+        catch (Exception ex) { Taltero.SPS2012.Tool.UI.Core.ExceptionManager.Publish(ex); }
 
         var lines = File.ReadAllLines(DayFile("E_FX-Sync.log"), Encoding.UTF8).Where(l => l.Contains(message)).ToList();
         Assert.Single(lines);
