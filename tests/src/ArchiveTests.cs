@@ -35,11 +35,12 @@ public class ArchiveTests
         Directory.CreateDirectory(Path.Combine(root, "dst"));
         File.WriteAllText(Path.Combine(src, "a.txt"), "alpha");
         File.WriteAllText(Path.Combine(src, "sub", "b.txt"), "beta");
+        // The main window first: on a first start it seeds the rule options changed here.
+        var main = MainForm.Instance;
         RuleOptions options = RuleOptions.Instance;
         var paths = options.PathItemList;
         options.PathItemList = paths.Concat(new[] { new OptionPathItem("ArchiveTests", custom) }).ToList();
         options.init();
-        var main = MainForm.Instance;
         var work = new WorkIO { WorkName = "ArchiveTests", DateKey = DateTime.Now.ToString("yyyyMMddHHmmss"), SourcePath = src, DestPath = Path.Combine(root, "dst") };
         try
         {
