@@ -23,37 +23,15 @@ namespace Taltero.FS2012.Common.Log
         /// </summary>
         public const string FSLogHeader = @"Type|WebServerIP|URL|AppServerIP|AppServerName|ProcessName|ProcessID|ClientIP|ClientID|ServiceID|Params|ContextID|StartTime|EndTime|Duration|Message|P1|P2|P3|P4|P5|Exception";
 
-		private static LogConfigSettings _settings;
-
         /// <summary>
-        /// Reads App.config beside the executable on every access, but the parsed settings are
-        /// built only once and then cached.
+        /// The settings LogManager reads from App.config: parsing them again here would reset a
+        /// log path set there.
         /// </summary>
         public static LogConfigSettings Settings
         {
             get
             {
-                ExeConfigurationFileMap configMap = new ExeConfigurationFileMap();
-             
-                configMap.ExeConfigFilename = System.IO.Path.Combine(Application.StartupPath, "App.config");
-                
-                
-                Configuration config = ConfigurationManager.OpenMappedExeConfiguration(configMap, ConfigurationUserLevel.None);
-
-                // A missing section makes this null, and the next step then throws.
-                ConfigurationSection section = config.GetSection(LOGMANAGER_SECTIONNAME) as ConfigurationSection;
-                
-                XmlDocument doc = new XmlDocument();
-                XmlDocumentFragment sourceXML = doc.CreateDocumentFragment();
-                sourceXML.InnerXml = section.SectionInformation.GetRawXml();
-                XmlNode parent = doc.CreateDocumentFragment();
-                parent.AppendChild(sourceXML);
-
-				// The settings LogManager parsed: parsing again would reset a log path set there.
-				if( _settings == null )
-					_settings = LogManager.Settings;
-
-				return _settings;
+                return LogManager.Settings;
             }
         }
 

@@ -51,12 +51,20 @@ namespace Taltero.SPS2012.Tool.UI.Core
             RuleList.Add(rule);
         }
 
+        private static XmlSerializer m_Serializer;
+
         /// <summary>
         /// The condition and action types found by the type scan are the serializer's extra types.
+        /// Made once: a serializer with extra types builds a new assembly each time it is made.
         /// </summary>
         private static XmlSerializer Serializer
         {
-            get { return new XmlSerializer(typeof(RuleWithOptions), OptionManager.Instance.FunctionTypes.Concat(new Type[] { typeof(RuleIO) }).ToArray()); }
+            get
+            {
+                if (m_Serializer == null)
+                    m_Serializer = new XmlSerializer(typeof(RuleWithOptions), OptionManager.Instance.FunctionTypes.Concat(new Type[] { typeof(RuleIO) }).ToArray());
+                return m_Serializer;
+            }
         }
 
         /// <summary>

@@ -82,14 +82,7 @@ namespace Taltero.SPS2012.Tool.UI.Forms
 
 		private void btnCancel_Click(object sender, EventArgs e)
 		{
-			try
-			{
-				this.Close();
-				m_Instance = null;
-			}
-			catch
-			{
-			}
+			fsbtnExit_Click(sender, e);
 		}
 
 		public override void fsbtnExit_Click(object sender, EventArgs e)
