@@ -98,10 +98,12 @@ namespace Taltero.FS2012.Common
                                          }, ResourceType.Common)]
         All,
 
-        // Names the IO functions and RuleIO.TargetCheck use, by the items each function handles.
-        File = OnlyFile,
-        Directory = OnlyDirectory, Folder = OnlyDirectory, 입력폴더 = OnlyDirectory,
-        Both = FileWithDirectory, IO = FileWithDirectory, 출력폴더 = FileWithDirectory,
+        // Names the IO functions and RuleIO.TargetCheck use. Each function checks the kind of entry
+        // it is given, and the seeded rules hand files to Folder (the compressions) and folders to
+        // File (ActionIOCopy), so every name but Drive passes files and folders alike. File and
+        // Directory share one value: TargetCheck passes the one for files, the other for folders.
+        File = OnlyFile, Directory = OnlyFile,
+        Both = FileWithDirectory, IO = FileWithDirectory, 출력폴더 = FileWithDirectory, Folder = FileWithDirectory, 입력폴더 = FileWithDirectory,
         // RuleIO.TargetCheck accepts Registry for every item and Drive for none.
         Registry = InnerCommon, Drive = DynamicScript
     }

@@ -68,8 +68,9 @@ namespace Taltero.FS2012.Common.IO
 
             bool _isOverwrite = (bool)(ArgumentItemArray.Where(x => x.GetType().Name == typeof(ArgumentCommonTrueFalse).Name).FirstOrDefault().ReturnValue(GetIsOverwrite, null));
             // DestPath must start with the owner's destination root; only the relative remainder
-            // is renamed.
-            string _destPath = ArgumentItemArray.Where(x => x.GetType().Name == typeof(ArgumentActionIORenameList).Name).FirstOrDefault().ReturnValue(GetCurrentPathOption, new object[] { DestPath.Substring(Owner.DestPath.Length), _isOverwrite }) as string;
+            // is renamed, with '\' between its names as on Windows, where a rename pair for '/'
+            // never meets a separator.
+            string _destPath = ArgumentItemArray.Where(x => x.GetType().Name == typeof(ArgumentActionIORenameList).Name).FirstOrDefault().ReturnValue(GetCurrentPathOption, new object[] { DestPath.Substring(Owner.DestPath.Length).Replace(Path.DirectorySeparatorChar, '\\'), _isOverwrite }) as string;
 
             // A leading backslash is removed because Path.Combine would otherwise treat the part
             // as rooted and drop the destination root.
@@ -78,7 +79,7 @@ namespace Taltero.FS2012.Common.IO
                 _destPath = _destPath.Substring(1);
             }
              
-             DestPath =  Path.Combine(Owner.DestPath, _destPath);
+             DestPath =  Path.Combine(Owner.DestPath, _destPath.Replace('\\', Path.DirectorySeparatorChar));
 
               SubFunctionIOFileRename subFunc =   new SubFunctionIOFileRename(SourcePath, DestPath, this);
               subFunc.SubFunctionStart();

@@ -69,14 +69,15 @@ namespace Taltero.SPS2012.Tool.UI.Core
 
         /// <summary>
         /// Reads the rules from filePath (null: Rules.xml). On a first start, with no Rules.xml,
-        /// the default rules and options are seeded instead.
+        /// the default rules and options are seeded first, and the rules are then read back as a
+        /// later start reads them: their conditions take their argument lists from the option
+        /// lists, which are seeded after the rules.
         /// </summary>
         public void GetRuleFile(string filePath)
         {
             if (filePath == null && File.Exists(RuleFilePath) == false)
             {
                 DefaultSetting.InitDefaultRule2();
-                return;
             }
 
             using (Stream stream = File.OpenRead(filePath ?? RuleFilePath))

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using Microsoft.Win32;
 
 using Taltero.FS2012.Common;
@@ -326,7 +327,10 @@ namespace Taltero.SPS2012.Tool.UI.Forms
                                     // produced.
                                     if ((String)this.txtRenameInfo.Tag != this.txtRenameInfo.Rtf)
                                     {
-                                        String rtf = this.txtRenameInfo.Rtf.ToString();
+                                        // Mono writes a character past Latin-1 as \'XXXX (four upper-case
+                                        // hex digits), which its reader takes as one byte and two letters;
+                                        // written as \uN? it reads back as the same character.
+                                        String rtf = Regex.Replace(this.txtRenameInfo.Rtf.ToString(), @"\\'([0-9A-F]{4})", m => @"\u" + (short)Convert.ToUInt16(m.Groups[1].Value, 16) + "?");
 
                                         if (ex.IndexOf(@"(FN&r") != -1)
                                         {

@@ -74,6 +74,8 @@ public class CoreTests
         OptionManager options = OptionManager.Instance;
         List<ARule> rules = RuleManager.Instance.RuleList;
         string include = Taltero.FS2012.Common.OptionManager.Instance.Include, logPath = LogManager.Settings.Path;
+        string src = Path.Combine(Path.GetTempPath(), "first" + Guid.NewGuid().ToString("N"), "src"), dst = Path.Combine(Path.GetDirectoryName(src), "dst");
+        string compress = Path.Combine(Application.StartupPath, "Compress");
         try
         {
             File.Delete(RuleManager.RuleFilePath);
@@ -88,9 +90,37 @@ public class CoreTests
             Assert.Contains(".mpt", OptionManager.Instance.ExtensionItemList.Single(x => x.Key == "Office").Value);
             Assert.Equal(3, OptionManager.Instance.PathItemList.Count);
             Assert.Equal(Application.StartupPath + "\\Logs", LogManager.Settings.Path);
+
+            // A work of the seeded file rules, made on this first start, over a user's tree.
+            foreach (string file in new[] { "a.jpg", "b.docx", "setup_x.exe", "a b.txt", "notes#1.txt", "docs/sub/big.dat" })
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(src, file)));
+                File.WriteAllText(Path.Combine(src, file), file);
+            }
+            Directory.CreateDirectory(Path.Combine(src, "docs", "empty"));
+            Directory.CreateDirectory(dst);
+            var work = new WorkIO { WorkName = "CoreTests", DateKey = DateTime.Now.ToString("yyyyMMddHHmmss"), SourcePath = src, DestPath = dst };
+            WorkManager.Instance.WorkAdd(work);
+            WorkManager.Instance.UpdateRule(work, RuleManager.Instance.RuleList.Where(x => x.DestType == EnumRuleDest.IOType).Select(x => x.RuleName).ToList());
+            WorkManager.Instance.AnalysisOne(work.WorkName);
+            for (int i = 0; i < 300 && work.WorkThread != null; i++) System.Threading.Thread.Sleep(50);
+            Assert.Equal("", work.innerMessageData["ERROR"].GetRenderText(100));
+            WorkManager.Instance.ExecuteOne(work.WorkName);
+            for (int i = 0; i < 300 && work.WorkThread != null; i++) System.Threading.Thread.Sleep(50);
+            Assert.Equal(EnumWorkState.ExecuteComplete, work.WorkState);
+            // Images, office and setup files are moved into archives, the empty folder is copied (and
+            // deleted from the source), names are renamed inside their own folders.
+            Assert.Equal(new[] { "ImageFNZ.fnz", "OfficeFNZ.fnz", "SetupFilesFNZ.fnz" }, Directory.GetFiles(compress).Select(Path.GetFileName).OrderBy(x => x));
+            Func<string, string> tree = dir => string.Join(",", Directory.GetFileSystemEntries(dir, "*", SearchOption.AllDirectories)
+                .Select(x => x.Substring(dir.Length + 1) + (Directory.Exists(x) ? "/" : "")).OrderBy(x => x, StringComparer.Ordinal));
+            Assert.Equal("ab.txt,docs/,docs/empty/,docs/sub/,docs/sub/big.dat,notes_1.txt", tree(dst));
+            Assert.Equal("a b.txt,docs/,docs/sub/,docs/sub/big.dat,notes#1.txt", tree(src));
         }
         finally
         {
+            WorkManager.Instance.WorkDelete("CoreTests");
+            if (Directory.Exists(src)) Directory.Delete(Path.GetDirectoryName(src), true);
+            if (Directory.Exists(compress)) Directory.Delete(compress, true);
             for (int i = 0; i < files.Length; i++) PutBack(files[i], saved[i]);
             RuleManager.Instance.RuleList = rules;
             SetOptionInstance(options);

@@ -167,8 +167,8 @@ public class IOTests : IDisposable
         Assert.Contains(Path.Combine(Src, "b.jpg"), filter);
         Assert.Contains(Path.Combine(Src, "empty"), filter);
         Assert.DoesNotContain("a.txt", filter);
-        // The date that does not parse is an error of each folder the date condition reads.
-        Assert.Equal(3, work.ErrorCount);
+        // The date that does not parse is an error of each file and folder the date condition reads.
+        Assert.Equal(7, work.ErrorCount);
         Assert.Contains(Path.Combine(Src, "sub", "deep"), work.innerMessageData["ERROR"].GetRenderText(100));
         Assert.Contains(ResourceManager.GetString("Tool.Information.LogViewer.Analyzed"), work.innerMessageData["LOG"].GetRenderText(100));
         Assert.Equal("", List(Path.Combine(Dst, "sub")));

@@ -255,6 +255,10 @@ public class WorkFormTests : IDisposable
     [Fact]
     public void MainAnalysisAndExecute_FillTheViewsAndCopyTheTree()
     {
+        // The text files' rule also renames b.txt to a Korean name.
+        var rename = new ActionIORename();
+        rename.Key = new FKeyValuePair<string, string>(rename.Name + "[type.true,\"b.\",\"나.\"]", "ArgumentCommonTrueFalse|ArgumentCommonCustomTextValue|ArgumentCommonCustomTextValue");
+        RuleManager.Instance.RuleList[0].RuleActionList.Insert(0, rename);
         MainForm main = Main();
         WorkIO work = NewWork(main, "Work1", Src, Dst, "Text", "Others");
 
@@ -265,11 +269,13 @@ public class WorkFormTests : IDisposable
         Assert.Equal(work.SourcePath, main.lblRootSource.Text);
         Press(main, "btnResultShow");
         Until(() => main.txtLogInfo.Text.Contains(ResourceManager.GetString("Tool.Information.LogViewer.AnalysisStart")));
+        Press(main, "btnRename");
+        Until(() => main.txtRenameInfo.Text.Contains(ResourceManager.GetString("Tool.Display.Work.DestPath") + ":\t" + Path.Combine(Dst, "sub", "나.txt")));
 
         Until(() => Get<Button>(main, "tbtnStart").Enabled);
         Press(main, "tbtnStart");
         Until(() => work.WorkState == EnumWorkState.ExecuteComplete && work.WorkThread == null);
-        Assert.Equal("a.txt,c.bin,sub/,sub/b.txt", Tree(Dst));
+        Assert.Equal("a.txt,c.bin,sub/,sub/나.txt", Tree(Dst));
     }
 
     [Fact]
