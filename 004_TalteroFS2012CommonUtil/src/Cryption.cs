@@ -1315,12 +1315,12 @@ namespace Taltero.FS2012.Common.Util
                     return true;
                 }
 
-                regKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(registrySubkey, RegistryKeyPermissionCheck.ReadWriteSubTree);
-
                 ProductDefaultType mwdt1 = new ProductDefaultType();
                 mwdt1.LicenseKey = GetEncStringFromDecString(key, EnumEncKeyType.TripleDES, true);
                 byte[] bx2 = GetEncByteFromDecData(mwdt1, EnumEncKeyType.TripleDES, true);
                 string bx12 = Convert.ToBase64String(bx2);
+                // Made once the record is encrypted, so a key that fails leaves no empty record.
+                regKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(registrySubkey, RegistryKeyPermissionCheck.ReadWriteSubTree);
                 regKey.SetValue(keyName, bx12);
                 return true;
             }

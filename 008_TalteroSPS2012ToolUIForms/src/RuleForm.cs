@@ -395,7 +395,8 @@ namespace Taltero.SPS2012.Tool.UI.Forms
 
                 // The Selecting handler is detached before SelectedIndex is set because that
                 // assignment raises Selecting again and would re-enter this validation. It is
-                // attached again right after.
+                // attached again right after, and the change that raised this event is cancelled:
+                // under Mono it would still take place afterwards.
                 if (!ValidationCheckObject())
                 {
                     //이벤트 핸들러 언 리젠
@@ -406,6 +407,7 @@ namespace Taltero.SPS2012.Tool.UI.Forms
 
                     //이벤트 핸들러 리젠
                     tab.Selecting += tabRule_Selecting;
+                    e.Cancel = true;
                 }
                 else if (e.TabPageIndex > 1) //액션문 설정 페이지로 이동시 유효성 검사 실행
                 {
@@ -426,6 +428,7 @@ namespace Taltero.SPS2012.Tool.UI.Forms
 
                         //이벤트 핸들러 리젠
                         tab.Selecting += tabRule_Selecting;
+                        e.Cancel = true;
                     }
 
                     // Cleared so that text events raised while validating do not run syntax
@@ -441,6 +444,7 @@ namespace Taltero.SPS2012.Tool.UI.Forms
 
                         //이벤트 핸들러 리젠
                         tab.Selecting += tabRule_Selecting;
+                        e.Cancel = true;
                     }
                 }
             }

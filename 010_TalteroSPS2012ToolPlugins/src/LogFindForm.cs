@@ -333,7 +333,11 @@ namespace Taltero.SPS2012.Tool.Plugins
 
                 foreach (DataGridViewColumn column in logViewerform.grdLogs.Columns)
                 {
-                    grdResult.Columns.Add(column.Clone() as DataGridViewColumn);
+                    // Mono's clone keeps the original's header cell, which would then belong to
+                    // grdResult; the clone gets a copy of it.
+                    DataGridViewColumn clone = column.Clone() as DataGridViewColumn;
+                    clone.HeaderCell = column.HeaderCell.Clone() as DataGridViewColumnHeaderCell;
+                    grdResult.Columns.Add(clone);
                 }
 
                 foreach (DataGridViewColumn column in logViewerform.grdLogs.Columns)

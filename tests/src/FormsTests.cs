@@ -125,6 +125,7 @@ public class FormsTests
         }
     }
 
+    // A mistake (no name, a taken name, no condition) keeps the window on the page of the mistake.
     [Fact]
     public void ARuleMadeInRuleFormIsStoredByRuleManager()
     {
@@ -135,8 +136,15 @@ public class FormsTests
             Get<Button>(main, "btnShowRule").PerformClick();
             var form = RuleForm.Instance;
             Assert.True(form.Visible);
-            form.txtRuleName.Text = "FormsTests";
-            Get<Button>(form, "btnDestNext").PerformClick();
+            var pages = Get<TabControl>(form, "tabRule").TabPages;
+            foreach (string name in new[] { "", RuleManager.Instance.RuleList[0].RuleName, "FormsTests" })
+            {
+                Assert.True(pages[0].Visible && form.txtRuleName.Visible);
+                form.txtRuleName.Text = name;
+                Get<Button>(form, "btnDestNext").PerformClick();
+            }
+            Get<Button>(form, "btnConditionNext").PerformClick();
+            Assert.True(pages[1].Visible);
 
             // A condition: the path depth, with its number and comparison filled in.
             var conditions = Get<ComboBox>(form, "cbxCondition");

@@ -218,6 +218,9 @@ public class LogViewerTests : IDisposable
         var found = result.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Message"].Value).ToList();
         find.fsbtnExit_Click(null, EventArgs.Empty);
         Assert.Equal(new[] { "analysis start", "analysed" }, found);
+        // The viewer's grid, with its headers, repaints once the find window is closed.
+        viewer.grdLogs.Refresh();
+        Assert.Equal("Message", viewer.grdLogs.Columns["Message"].HeaderCell.Value);
     }
 }
 

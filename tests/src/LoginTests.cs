@@ -111,6 +111,9 @@ public class LoginTests
             Assert.False(keyForm.Visible);
             Assert.DoesNotContain(EnumSignResultState.GenuineChecked.ToString(), state.Text);
             Assert.DoesNotContain(EnumSignResultState.TrialChecked.ToString(), state.Text);
+            // The refused key leaves no record: the state reads as before.
+            info.LicenseRender();
+            Assert.StartsWith(ResourceManager.GetString("Tool.Display.ProductInfo.LicenseState") + " : " + EnumSignResultState.NotFound, state.Text);
         }
         finally
         {
