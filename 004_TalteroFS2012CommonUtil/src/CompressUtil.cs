@@ -14,6 +14,9 @@ namespace Taltero.FS2012.Common.Util
         /// </summary>
         public static void SaveAsCompressedDirectory(string directory, string targetDirectory, string fileName, string extension)
         {
+            // In full, so that the listed paths start with the prefix the names drop, also where a
+            // path written with backslashes reaches Linux.
+            directory = Path.GetFullPath(directory);
             using (ZipFile zipFile = ZipFile.Create(Path.Combine(targetDirectory, fileName + extension)))
             {
                 zipFile.NameTransform = new ZipNameTransform(Path.GetDirectoryName(directory));

@@ -327,13 +327,14 @@ namespace Taltero.SPS2012.Tool.UI.Forms
                                     // produced.
                                     if ((String)this.txtRenameInfo.Tag != this.txtRenameInfo.Rtf)
                                     {
-                                        // Mono writes a character past Latin-1 as \'XXXX (four upper-case
-                                        // hex digits), which its reader takes as one byte and two letters;
-                                        // written as \uN? it reads back as the same character.
-                                        String rtf = Regex.Replace(this.txtRenameInfo.Rtf.ToString(), @"\\'([0-9A-F]{4})", m => @"\u" + (short)Convert.ToUInt16(m.Groups[1].Value, 16) + "?");
-
                                         if (ex.IndexOf(@"(FN&r") != -1)
                                         {
+                                            // Mono writes a character past Latin-1 as \'XXXX (four upper-case
+                                            // hex digits), which its reader takes as one byte and two letters,
+                                            // and closes with one \par more than the text has, which its reader
+                                            // keeps as a line: the characters are written \uN? and that \par is
+                                            // dropped, so that the text reads back as it was.
+                                            String rtf = Regex.Replace(Regex.Replace(this.txtRenameInfo.Rtf.ToString(), @"\\'([0-9A-F]{4})", m => @"\u" + (short)Convert.ToUInt16(m.Groups[1].Value, 16) + "?"), @"\\par\n}\n$", "}");
                                             // Adds a one-entry colour table before \viewkind4 so
                                             // that \highlight1 refers to red; the marker
                                             // replacements below depend on this entry being
@@ -344,9 +345,11 @@ namespace Taltero.SPS2012.Tool.UI.Forms
                                             // between them.
                                             rtf = rtf.Replace(@"(FN&r)", @"\highlight1");
                                             rtf = rtf.Replace(@"(/FN&r)", @"\highlight0");
+                                            // Written back only with markers: Mono lays out text read
+                                            // from RTF with gaps, and text set as Text reads as the Log view.
+                                            this.txtRenameInfo.Rtf = rtf;
                                         }
 
-                                        this.txtRenameInfo.Rtf = rtf;
                                         this.txtRenameInfo.Tag = this.txtRenameInfo.Rtf;
                                     }
 
