@@ -113,10 +113,8 @@ public class CoreTests
             Assert.Equal(new[] { "ImageFNZ.fnz", "OfficeFNZ.fnz", "SetupFilesFNZ.fnz" }, Directory.GetFiles(compress).Select(Path.GetFileName).OrderBy(x => x));
             using (var archive = new ICSharpCode.SharpZipLib.Zip.ZipFile(Path.Combine(compress, "ImageFNZ.fnz")))
                 Assert.Equal(new[] { "ImageFNZ/", "ImageFNZ/a.jpg" }, archive.Cast<ICSharpCode.SharpZipLib.Zip.ZipEntry>().Select(x => x.Name).OrderBy(x => x));
-            Func<string, string> tree = dir => string.Join(",", Directory.GetFileSystemEntries(dir, "*", SearchOption.AllDirectories)
-                .Select(x => x.Substring(dir.Length + 1) + (Directory.Exists(x) ? "/" : "")).OrderBy(x => x, StringComparer.Ordinal));
-            Assert.Equal("ab.txt,docs/,docs/empty/,docs/sub/,docs/sub/big.dat,notes_1.txt", tree(dst));
-            Assert.Equal("a b.txt,docs/,docs/sub/,docs/sub/big.dat,notes#1.txt", tree(src));
+            Assert.Equal("ab.txt,docs/,docs/empty/,docs/sub/,docs/sub/big.dat,notes_1.txt", IOTests.List(dst));
+            Assert.Equal("a b.txt,docs/,docs/sub/,docs/sub/big.dat,notes#1.txt", IOTests.List(src));
         }
         finally
         {

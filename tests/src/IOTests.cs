@@ -122,7 +122,7 @@ public class IOTests : IDisposable
     }
 
     // Relative paths under dir, folders ending with '/', sorted, comma separated.
-    static string List(string dir)
+    internal static string List(string dir)
     {
         if (!Directory.Exists(dir))
             return "";
