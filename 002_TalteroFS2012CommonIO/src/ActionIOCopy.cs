@@ -87,7 +87,7 @@ namespace Taltero.FS2012.Common.IO
             {
                 // Created before the subfolder loop so the top folder exists even when the source
                 // tree has no subdirectories.
-                string tempDestFolder = this.SourcePath.Replace(ownerWork.SourcePath, ownerWork.DestPath);
+                string tempDestFolder = this.DestPath;
 
                 if (!Directory.Exists(tempDestFolder))
                 {

@@ -10,14 +10,15 @@ namespace Taltero.FS2012.Common.Util
     {
         /// <summary>
         /// Packs directory, its subfolders and files, into targetDirectory\fileName + extension
-        /// (fileName may be a full path).
+        /// (fileName may be a full path); an archive already there keeps its other entries.
         /// </summary>
         public static void SaveAsCompressedDirectory(string directory, string targetDirectory, string fileName, string extension)
         {
             // In full, so that the listed paths start with the prefix the names drop, also where a
             // path written with backslashes reaches Linux.
             directory = Path.GetFullPath(directory);
-            using (ZipFile zipFile = ZipFile.Create(Path.Combine(targetDirectory, fileName + extension)))
+            string archive = Path.Combine(targetDirectory, fileName + extension);
+            using (ZipFile zipFile = File.Exists(archive) ? new ZipFile(archive) : ZipFile.Create(archive))
             {
                 zipFile.NameTransform = new ZipNameTransform(Path.GetDirectoryName(directory));
                 zipFile.BeginUpdate();
