@@ -110,14 +110,16 @@ namespace Taltero.SPS2012.Tool.UI.Core
         /// After a language change: rule names and rule option keys that are texts of the program
         /// take the current language's text, and every condition and action key, with the logic
         /// strings that name it, is rebuilt from its function's current Name (as RuleForm looks
-        /// it up) and its arguments, whose option keys follow the language too.
+        /// it up) and its arguments, whose option keys (also as the argument lists show them)
+        /// follow the language too. The rule copies that works hold follow as well, and both
+        /// files are saved, so that they agree at once.
         /// </summary>
         public void ResourceSetting()
         {
             char functionStartChar = Convert.ToChar(ResourceManager.GetString("Tool.Display.Rule.FunctionStartChar"));
             char functionEndChar = Convert.ToChar(ResourceManager.GetString("Tool.Display.Rule.FunctionEndChar"));
 
-            foreach (ARule rule in RuleList)
+            foreach (ARule rule in RuleList.Concat(WorkManager.Instance.WorkList.SelectMany(x => x.WorkRuleList)))
             {
                 rule.RuleName = CurrentText(rule.RuleName, "Tool.Display.Work.");
 
@@ -128,6 +130,8 @@ namespace Taltero.SPS2012.Tool.UI.Core
                     rule.ConditionLogicString = rule.ConditionLogicString.Replace(function.Key.Key, key);
                     rule.ConditionDisplayLogicString = rule.ConditionDisplayLogicString.Replace(function.Key.Key, key);
                     function.Key = new FKeyValuePair<string, string>(key, function.Key.Value);
+                    foreach (AArgument argument in function.ArgumentItemArray.Where(x => x.isOptionItem))
+                        argument.ForEach(x => x.DisplayValue = CurrentText(x.DisplayValue, RuleOptionKeyPrefix));
                 }
             }
 
@@ -136,6 +140,8 @@ namespace Taltero.SPS2012.Tool.UI.Core
             OptionManager.Instance.RenameItemList.ForEach(x => x.Key = CurrentText(x.Key, RuleOptionKeyPrefix));
             OptionManager.Instance.ExtensionItemList.ForEach(x => x.Key = CurrentText(x.Key, RuleOptionKeyPrefix));
             OptionManager.Instance.DynamicScriptItemList.ForEach(x => x.Key = CurrentText(x.Key, RuleOptionKeyPrefix));
+            SetRuleFile(null, null);
+            OptionManager.Instance.Serialize();
         }
 
         private const string RuleOptionKeyPrefix = "Tool.Display.RuleOption.";

@@ -198,29 +198,45 @@ public class CoreTests
         int language = common.LangIndex;
         OptionManager options = OptionManager.Instance;
         List<OptionPathItem> paths = options.PathItemList;
+        List<ARule> ruleList = RuleManager.Instance.RuleList;
+        string[] files = { RuleManager.RuleFilePath, OptionManager.OptionFilePath };
+        byte[][] saved = files.Select(Keep).ToArray();
         try
         {
             common.LangIndex = 0;
             options.PathItemList = new List<OptionPathItem> { new OptionPathItem(ResourceManager.GetString("Tool.Display.RuleOption.FilterDefaultKey"), "/tmp") };
-            var rules = new RuleManager();
-            rules.RuleAdd(FileRule(ResourceManager.GetString("Tool.Display.Work.FileCopyRule")));
+            var rules = RuleManager.Instance;
+            rules.RuleList = new List<ARule> { FileRule(ResourceManager.GetString("Tool.Display.Work.FileCopyRule")) };
+            // A work made before the change holds its own copy of the rule.
+            var work = new WorkIO { WorkName = "CoreTests" };
+            WorkManager.Instance.WorkAdd(work);
+            WorkManager.Instance.UpdateRule(work, new List<string> { rules.RuleList[0].RuleName });
 
             common.LangIndex = 1;
             rules.ResourceSetting();
 
-            var rule = rules.RuleList.Single();
-            var condition = rule.RuleConditionList.Single();
-            Assert.Equal(ResourceManager.GetString("Tool.Display.Work.FileCopyRule"), rule.RuleName);
-            Assert.Equal(condition.Name + "[type.file]", condition.Key.Key);
-            Assert.Equal("(" + condition.Key.Key + ")", rule.ConditionLogicString);
             string filter = ResourceManager.GetString("Tool.Display.RuleOption.FilterDefaultKey");
             Assert.Equal(filter, options.PathItemList.Single().Key);
-            Assert.Equal(rule.RuleActionList[0].Name + "[type.all,type.true," + filter + ",type.withoutdir]", rule.RuleActionList[0].Key.Key);
+            var reloaded = new RuleManager();
+            reloaded.GetRuleFile(null);
+            Assert.Equal(filter, OptionManager.DeSerialize().PathItemList.Single().Key);
+            foreach (ARule rule in new[] { rules.RuleList.Single(), work.WorkRuleList.Single(), reloaded.RuleList.Single() })
+            {
+                var condition = rule.RuleConditionList.Single();
+                Assert.Equal(ResourceManager.GetString("Tool.Display.Work.FileCopyRule"), rule.RuleName);
+                Assert.Equal(condition.Name + "[type.file]", condition.Key.Key);
+                Assert.Equal("(" + condition.Key.Key + ")", rule.ConditionLogicString);
+                Assert.Equal(rule.RuleActionList[0].Name + "[type.all,type.true," + filter + ",type.withoutdir]", rule.RuleActionList[0].Key.Key);
+                Assert.Equal("/tmp", rule.RuleActionList[0].ArgumentItemArray.OfType<ArgumentActionIOPathList>().Single().ReturnValue(filter, null));
+            }
         }
         finally
         {
+            WorkManager.Instance.WorkDelete("CoreTests");
             common.LangIndex = language;
             options.PathItemList = paths;
+            RuleManager.Instance.RuleList = ruleList;
+            for (int i = 0; i < files.Length; i++) PutBack(files[i], saved[i]);
         }
     }
 
