@@ -146,20 +146,20 @@ namespace Taltero.SPS2012.Tool.UI.Core
 
         private const string RuleOptionKeyPrefix = "Tool.Display.RuleOption.";
 
+        private static System.Collections.DictionaryEntry[] m_Texts;
+
         /// <summary>
         /// The current language's text for text when text is, in any of the program's languages,
-        /// the text of a resource key that starts with keyPrefix; else text itself.
+        /// the text of a resource key that starts with keyPrefix; else text itself. The languages'
+        /// texts are read once.
         /// </summary>
         private static string CurrentText(string text, string keyPrefix)
         {
-            foreach (string culture in new string[] { "ko-KR", "ja-JP", "en-US", "zh-CN", "fr-FR" })
-            {
-                var entry = ResourceManager.Instance.GetResourceSet(new CultureInfo(culture), true, true).OfType<System.Collections.DictionaryEntry>()
-                    .FirstOrDefault(e => e.Key.ToString().StartsWith(keyPrefix) && e.Value.ToString() == text);
-                if (entry.Key != null)
-                    return ResourceManager.GetString(entry.Key.ToString());
-            }
-            return text;
+            if (m_Texts == null)
+                m_Texts = new string[] { "ko-KR", "ja-JP", "en-US", "zh-CN", "fr-FR" }
+                    .SelectMany(culture => ResourceManager.Instance.GetResourceSet(new CultureInfo(culture), true, true).OfType<System.Collections.DictionaryEntry>()).ToArray();
+            var entry = m_Texts.FirstOrDefault(e => e.Value.ToString() == text && e.Key.ToString().StartsWith(keyPrefix));
+            return entry.Key != null ? ResourceManager.GetString(entry.Key.ToString()) : text;
         }
     }
 }
