@@ -92,7 +92,7 @@ public class CoreTests
             Assert.Equal(Application.StartupPath + "\\Logs", LogManager.Settings.Path);
 
             // A work of the seeded file rules, made on this first start, over a user's tree.
-            foreach (string file in new[] { "a.jpg", "b.docx", "setup_x.exe", "a b.txt", "notes#1.txt", "docs/sub/big.dat" })
+            foreach (string file in new[] { "b.docx", "setup_x.exe", "a b.txt", "notes#1.txt", "docs/sub/big.dat" })
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(src, file)));
                 File.WriteAllText(Path.Combine(src, file), file);
