@@ -76,9 +76,9 @@ namespace Taltero.FS2012.Common
                     DynamicScriptThread = new Thread(DynamicScriptRender);
                     DynamicScriptThread.Start();
                 }
-                else if (DynamicScriptThread.ThreadState == System.Threading.ThreadState.Aborted 
-                      || DynamicScriptThread.ThreadState == System.Threading.ThreadState.AbortRequested
-                      || DynamicScriptThread.ThreadState == System.Threading.ThreadState.Stopped)
+                else if (DynamicScriptThread.ThreadState.HasFlag(System.Threading.ThreadState.Aborted)
+                      || DynamicScriptThread.ThreadState.HasFlag(System.Threading.ThreadState.AbortRequested)
+                      || DynamicScriptThread.ThreadState.HasFlag(System.Threading.ThreadState.Stopped))
                 {
                     DynamicScriptThread = null;
                     DynamicScriptThread = new Thread(DynamicScriptRender);

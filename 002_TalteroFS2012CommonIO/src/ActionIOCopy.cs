@@ -100,7 +100,7 @@ namespace Taltero.FS2012.Common.IO
  
                 foreach (string dirpath in Directory.GetDirectories(SourcePath, "*", SearchOption.AllDirectories)) 
                 {
-                    string destFolderPath = dirpath.Replace(ownerWork.SourcePath, ownerWork.DestPath);
+                    string destFolderPath = dirpath.Replace(SourcePath, DestPath);
                     if (!Directory.Exists(destFolderPath))
                     {
                         ownerWork.DestTotalFolderCount += GetCreatedDirCount(ownerWork.DestPath, new DirectoryInfo(destFolderPath));
@@ -123,7 +123,7 @@ namespace Taltero.FS2012.Common.IO
 
                 foreach (string filePath in Directory.GetFiles(SourcePath, "*", SearchOption.AllDirectories))
                 {                  
-                    string destFilepath = filePath.Replace(ownerWork.SourcePath, ownerWork.DestPath);
+                    string destFilepath = filePath.Replace(SourcePath, DestPath);
                     // CurrentSourcePath stays the folder being copied while CurrentDestPath
                     // follows each file.
                     ownerWork.CurrentSourcePath = SourcePath;

@@ -140,6 +140,13 @@ namespace Taltero.SPS2012.Tool.UI.Core
             OptionManager.Instance.RenameItemList.ForEach(x => x.Key = CurrentText(x.Key, RuleOptionKeyPrefix));
             OptionManager.Instance.ExtensionItemList.ForEach(x => x.Key = CurrentText(x.Key, RuleOptionKeyPrefix));
             OptionManager.Instance.DynamicScriptItemList.ForEach(x => x.Key = CurrentText(x.Key, RuleOptionKeyPrefix));
+            // A live script thread runs on clones that keep the old keys, so it is started again.
+            foreach (IWork work in WorkManager.Instance.WorkList.Where(x => x.DynamicScriptThread != null && x.DynamicScriptThread.IsAlive))
+            {
+                work.DynamicScriptThread.Abort();
+                work.DynamicScriptThread = null;
+                work.DynamicScriptInit();
+            }
             SetRuleFile(null, null);
             OptionManager.Instance.Serialize();
         }

@@ -97,7 +97,7 @@ public class CoreTests
                 Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(src, file)));
                 File.WriteAllText(Path.Combine(src, file), file);
             }
-            Directory.CreateDirectory(Path.Combine(src, "docs", "empty dir"));
+            Directory.CreateDirectory(Path.Combine(src, "docs", "empty dir", "empty child"));
             Directory.CreateDirectory(dst);
             var work = new WorkIO { WorkName = "CoreTests", DateKey = DateTime.Now.ToString("yyyyMMddHHmmss"), SourcePath = src, DestPath = dst };
             WorkManager.Instance.WorkAdd(work);
@@ -113,12 +113,13 @@ public class CoreTests
                 for (int i = 0; i < 300 && work.WorkThread != null; i++) System.Threading.Thread.Sleep(50);
                 Assert.Equal(EnumWorkState.ExecuteComplete, work.WorkState);
             }
-            // Images, office and setup files are moved into archives, the empty folder is copied under
-            // its new name (and deleted from the source), names are renamed inside their own folders.
+            // Images, office and setup files are moved into archives, the empty folder is copied with its
+            // subfolder under its new name (and deleted from the source), names are renamed inside their
+            // own folders.
             Assert.Equal(new[] { "ImageFNZ.fnz", "OfficeFNZ.fnz", "SetupFilesFNZ.fnz" }, Directory.GetFiles(compress).Select(Path.GetFileName).OrderBy(x => x));
             using (var archive = new ICSharpCode.SharpZipLib.Zip.ZipFile(Path.Combine(compress, "ImageFNZ.fnz")))
                 Assert.Equal(new[] { "ImageFNZ/", "ImageFNZ/a.jpg", "ImageFNZ/c.jpg" }, archive.Cast<ICSharpCode.SharpZipLib.Zip.ZipEntry>().Select(x => x.Name).OrderBy(x => x));
-            Assert.Equal("ab.txt,docs/,docs/emptydir/,docs/sub/,docs/sub/big.dat,notes_1.txt", IOTests.List(dst));
+            Assert.Equal("ab.txt,docs/,docs/emptydir/,docs/emptydir/empty child/,docs/sub/,docs/sub/big.dat,notes_1.txt", IOTests.List(dst));
             Assert.Equal("a b.txt,docs/,docs/sub/,docs/sub/big.dat,notes#1.txt", IOTests.List(src));
         }
         finally

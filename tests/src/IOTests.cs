@@ -369,6 +369,10 @@ public class IOTests : IDisposable
             Assert.False(File.Exists(Path.Combine(root, "synced")));
             Execute(work);
             Until(() => File.Exists(Path.Combine(root, "synced")));
+            // The ended script thread is started again by the next execute.
+            File.Delete(Path.Combine(root, "synced"));
+            Execute(work);
+            Until(() => File.Exists(Path.Combine(root, "synced")));
         }
         finally
         {
