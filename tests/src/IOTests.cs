@@ -370,6 +370,7 @@ public class IOTests : IDisposable
             Execute(work);
             Until(() => File.Exists(Path.Combine(root, "synced")));
             // The ended script thread is started again by the next execute.
+            Until(() => !work.DynamicScriptThread.IsAlive);
             File.Delete(Path.Combine(root, "synced"));
             Execute(work);
             Until(() => File.Exists(Path.Combine(root, "synced")));
