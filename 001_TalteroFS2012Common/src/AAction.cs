@@ -76,11 +76,11 @@ namespace Taltero.FS2012.Common
         {
             // Compares the folder holding target, not target itself.
             string cmpVal = new FileInfo(target).Directory.FullName;
-            // Removes every occurrence of sourceDir, ignoring case. If no drive colon is left,
-            // target counts as inside. "C:\Data\a\f.txt" against "c:\data" leaves "\a", which
-            // gives true; "D:\x\f.txt" keeps "d:" and gives false.
-            string subString = cmpVal.ToLower().Replace(sourceDir.ToLower(), string.Empty);
-            return !subString.Contains(":");
+            // Ignoring case, target counts as inside when its folder is sourceDir or lies below it.
+            // "C:\Data\a\f.txt" against "c:\data" gives true; "D:\x\f.txt" or "C:\Data2\f.txt" gives false.
+            string baseDir = sourceDir.ToLower().TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
+            string subString = cmpVal.ToLower();
+            return subString == baseDir || subString.StartsWith(baseDir + Path.DirectorySeparatorChar, StringComparison.Ordinal);
         }
 
         /// <summary>
