@@ -177,9 +177,11 @@ namespace Taltero.FS2012.Common
 
         public override object ReturnValue(string ValueKey, object source)
         {
-            // Matches the display value ignoring case. When nothing matches, FirstOrDefault gives
-            // null and the call throws.
-            return this.Where(arg => arg.DisplayValue.ToLower() == ValueKey.ToLower()).FirstOrDefault().Function(source);
+            // Matches the display value ignoring case. When nothing matches, null is returned.
+            Argument match = this.Where(arg => arg.DisplayValue.ToLower() == ValueKey.ToLower()).FirstOrDefault();
+            if (match == null)
+                return null;
+            return match.Function(source);
         }
 
         public override String GetControlValue()
