@@ -78,16 +78,17 @@ namespace Taltero.FS2012.Common
                     // splitting on commas. If the start and end chars are '(' and ')', "N(a,b)"
                     // gives "a" and "b".
                     string[] ParamsArray = ParamString.Substring(0, ParamString.Length - 1).Split(','); ;
+                    int paramPosition = 0;
                     foreach (string valuekey in ParamsArray)
                     {
+                        int position = paramPosition++;
                         // A parameter with no type name at its position in Key.Value throws here
                         // and is skipped, so the list can be shorter than the parameter text.
                         try
                         {
                             string key = valuekey;
-                            // IndexOf finds the first equal text, so two identical parameter
-                            // values both take the type name at the first one's position.
-                            string value = Key.Value.Split('|')[ParamsArray.ToList().IndexOf(valuekey)];
+                            // Each parameter takes the type name at its own position.
+                            string value = Key.Value.Split('|')[position];
                     
                             // The pair is reversed on purpose: Key holds the argument type name
                             // and Value holds the parameter text.
@@ -139,6 +140,7 @@ namespace Taltero.FS2012.Common
 
             //인자 체크
             System.Type ArgType;
+            Dictionary<string, int> typeOccurrence = new Dictionary<string, int>();
 
             // Every control that takes input must have exactly one saved parameter, or the key is
             // rejected.
@@ -151,9 +153,13 @@ namespace Taltero.FS2012.Common
 
                 if (ArgItem.isInputValue)
                 {
-                    // Looked up by class name, so two arguments of the same type are both checked
-                    // against the first match.
-                    string ArgCmp = Args.Where(x => x.Key == ArgItem.GetType().Name).FirstOrDefault().Value;
+                    // Looked up by class name; arguments of the same type take successive matches
+                    // in order.
+                    string typeName = ArgItem.GetType().Name;
+                    int occurrence;
+                    typeOccurrence.TryGetValue(typeName, out occurrence);
+                    typeOccurrence[typeName] = occurrence + 1;
+                    string ArgCmp = Args.Where(x => x.Key == typeName).Skip(occurrence).FirstOrDefault().Value;
                     
                     //콤보인 경우
                     if (ArgType == typeof(ComboBox))
