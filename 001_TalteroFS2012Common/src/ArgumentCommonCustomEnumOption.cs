@@ -84,8 +84,8 @@ namespace Taltero.FS2012.Common
             arg = (
                     from t in this
                     where t.Value as String == arg as String
-                    select t
-                 ).FirstOrDefault().DisplayValue;            
+                    select t.DisplayValue
+                 ).FirstOrDefault();            
             (ArgumentControl as ComboBox).SelectedIndex = (ArgumentControl as ComboBox).Items.IndexOf(arg);
         }
 
