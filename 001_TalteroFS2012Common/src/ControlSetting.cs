@@ -521,9 +521,9 @@ namespace Taltero.FS2012.Common
                     }
 
                     // The controls from FixedIndex onward are laid out again by their own measured
-                    // width, not the column maximum. The list passed in is a copy, but Reverse on
-                    // it still flips the order back.
-                    GroupSetting(controls.Skip(FixedIndex).ToList(), RightToLeft, addWidth, SideGap);
+                    // width, not the column maximum. The copy is passed in reversed, so the Reverse
+                    // inside restores the anchor-first order.
+                    GroupSetting(controls.Skip(FixedIndex).Reverse().ToList(), RightToLeft, addWidth, SideGap);
                 }
                 else
                 {
@@ -564,7 +564,11 @@ namespace Taltero.FS2012.Common
                     }
                     // Controls after FixedIndex are flowed again by their own measured widths,
                     // starting from the corrected anchor.
-                    GroupSetting(controls.Skip(FixedIndex).ToList(), RightToLeft, addWidth, SideGap);
+                    if (controls.Count > FixedIndex + 1)
+                    {
+                        controls[FixedIndex + 1].Location = new Point(fixedX + SideGap, controls[FixedIndex + 1].Location.Y);
+                        GroupSetting(controls.Skip(FixedIndex + 1).ToList(), RightToLeft, addWidth, SideGap);
+                    }
                 }
             }
         }
