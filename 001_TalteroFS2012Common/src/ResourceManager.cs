@@ -44,9 +44,8 @@ namespace Taltero.FS2012.Common
 
         public override string GetString(string key, CultureInfo culture)
         {
-            // The culture is passed only as a format argument, so the string is looked up in the
-            // default culture.
-            return GetStringFormat(key, new object[] { culture, null });
+            // The string is looked up in the given culture, which is also passed as a format argument.
+            return GetStringFormat(key, culture, new object[] { culture, null });
         }
 
         public static string GetStringFormat(string key, params object[] args)
