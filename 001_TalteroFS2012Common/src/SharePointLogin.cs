@@ -40,11 +40,10 @@ namespace Taltero.FS2012.Common
         {
 
             this.URL = URL;
-            // A name without a backslash gives both UserName and Domain the whole string, since
-            // Split then returns one element.
+            // A name without a backslash gives UserName the whole string and leaves Domain empty.
             UserName = userName.Split('\\').LastOrDefault();
             Password = Pwd;
-            Domain = userName.Split('\\').FirstOrDefault();
+            Domain = userName.IndexOf('\\') >= 0 ? userName.Split('\\').FirstOrDefault() : string.Empty;
 
         }
         /// <summary>
@@ -84,6 +83,7 @@ namespace Taltero.FS2012.Common
                     }
                     catch
                     {
+                        subWebColl = null;
                     }
 
                     // This query has no catch of its own, so a failure to read the lists ends the
@@ -134,7 +134,7 @@ namespace Taltero.FS2012.Common
                     // later failure still leaves it true.
                     IsConnected = true;
 
-                    var tree = GetSiteOrLibraryPath(siteUrl, userName, Pwd, subWebColl, string.Empty);
+                    var tree = subWebColl != null ? GetSiteOrLibraryPath(siteUrl, userName, Pwd, subWebColl, string.Empty) : Enumerable.Empty<string>();
 
                     foreach (var str in tree)
                     {
@@ -205,8 +205,8 @@ namespace Taltero.FS2012.Common
             foreach (Web web in coll)
             {
                 // Libraries collected by the fallback branch for the previous subsite are only
-                // yielded when the next subsite starts, so those of the last subsite in coll are
-                // never yielded.
+                // yielded when the next subsite starts; those of the last subsite in coll are
+                // yielded after the loop.
                 if (libraryUrl != null)
                 {
                     foreach (string str in libraryUrl)
@@ -378,6 +378,13 @@ namespace Taltero.FS2012.Common
                 System.Threading.Thread.Sleep(3);
 
             }
+            if (libraryUrl != null)
+            {
+                foreach (string str in libraryUrl)
+                {
+                    yield return str;
+                }
+            }
         }
 
         private string MakeUncFromUrl(string siteUrl, List list)
@@ -512,7 +519,7 @@ namespace Taltero.FS2012.Common
                 string url = MakeUncFromUrl(URL, null);
                 // The server is mapped as a whole; the library paths collected above are
                 // subfolders of that drive.
-                int errNo = networkDrive.MapNetworkDrive(url, availableDrive.FirstOrDefault(), Domain + "\\" + UserName, Password);
+                int errNo = networkDrive.MapNetworkDrive(url, availableDrive.FirstOrDefault(), string.IsNullOrEmpty(Domain) ? UserName : Domain + "\\" + UserName, Password);
                 if (errNo == 0) //정상으로 연결되었을 때만 매핑 네임을 바꿈 
                 {
                     (this.OwnerForm as IMessage).InfoRender(ResourceManager.GetString("Tool.Information.Login.MappingSuccess"));
