@@ -64,6 +64,8 @@ namespace Taltero.FS2012.Common.IO
 		/// </summary>
 		public override string GetControlValue()
 		{
+			if ((ArgumentControl as System.Windows.Forms.ComboBox).SelectedItem == null)
+				return string.Empty;
 			string display = (ArgumentControl as System.Windows.Forms.ComboBox).SelectedItem.ToString();
 			object val = this.Where(x => x.DisplayValue == display).FirstOrDefault().Value;
 
