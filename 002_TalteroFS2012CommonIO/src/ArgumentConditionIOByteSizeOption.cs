@@ -50,7 +50,9 @@ namespace Taltero.FS2012.Common.IO
         }
         public override string GetControlValue()
         {
-            string display = (ArgumentControl as ComboBox).SelectedItem.ToString();
+            object selected = (ArgumentControl as ComboBox).SelectedItem;
+            if (selected == null) return string.Empty;
+            string display = selected.ToString();
             object value = this.Where(x => x.DisplayValue == display).FirstOrDefault().Value;
             return value as string;
         }
