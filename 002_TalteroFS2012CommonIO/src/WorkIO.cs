@@ -959,12 +959,26 @@ namespace Taltero.FS2012.Common.IO
                         {
                             // A skipped source subtree is still added to the source totals in
                             // full: every file and folder under it, recursively.
-                            List<FileInfo> jumpFileList = new DirectoryInfo(rootFolderPath).GetFiles("*", SearchOption.AllDirectories).ToList();
-                            int jumpFolderCount = Directory.GetDirectories(rootFolderPath, "*", SearchOption.AllDirectories).Count();
-                            long jumpFileSize = jumpFileList.Sum(x => x.Length);
-                            SourceTotalFolderCount += jumpFolderCount;
-                            SourceTotalFileSize += jumpFileSize;
-                            SourceTotalFileCount += jumpFileList.Count;
+                            try
+                            {
+                                List<FileInfo> jumpFileList = new DirectoryInfo(rootFolderPath).GetFiles("*", SearchOption.AllDirectories).ToList();
+                                int jumpFolderCount = Directory.GetDirectories(rootFolderPath, "*", SearchOption.AllDirectories).Count();
+                                long jumpFileSize = jumpFileList.Sum(x => x.Length);
+                                SourceTotalFolderCount += jumpFolderCount;
+                                SourceTotalFileSize += jumpFileSize;
+                                SourceTotalFileCount += jumpFileList.Count;
+                            }
+                            catch (Exception ex)
+                            {
+                                ErrorCount++;
+                                string tempLog = string.Format("Type:\t{0}\nSource:\t{1}\n{2}\n", "ERROR", rootFolderPath, "----------------------------------------------------------------------------------------------------");
+                                innerMessageData["ERROR"].AppendContent(tempLog);
+                                if (LogEnabled)
+                                {
+                                    LogManager.WriteLog(LogType.Error, ex.Message,
+                                        string.Format("WorkName={0},Source={1},DateKey={2}", WorkName, rootFolderPath, DateKey));
+                                }
+                            }
                         }
                         continue;
                     }
