@@ -100,7 +100,7 @@ namespace Taltero.FS2012.Common.Log
                         if (kv != null && kv.Length >= 1)
                         {
                             // Because values return as strings, a ContextID restored this way is
-                            // not a Guid, and the ContextID getter then reports Guid.Empty.
+                            // not a Guid, and the ContextID getter parses its string form.
                             SetValue(kv[0]
                                 , kv.Length >= 2 ? kv[1] : string.Empty);
                         }
@@ -192,10 +192,21 @@ namespace Taltero.FS2012.Common.Log
                     return Guid.Empty;
                 }
 
-                // Only a stored Guid counts. Null or any other type gives Guid.Empty.
+                // A stored Guid, or its string form, counts. Null or any other value gives Guid.Empty.
                 if (data is Guid)
                 {
                     return (Guid)data;
+                }
+
+                if (data is string)
+                {
+                    try
+                    {
+                        return new Guid((string)data);
+                    }
+                    catch (FormatException)
+                    {
+                    }
                 }
 
                 return Guid.Empty;
