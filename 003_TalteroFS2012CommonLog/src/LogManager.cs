@@ -26,14 +26,20 @@ namespace Taltero.FS2012.Common.Log
             get
             {
                 System.Configuration.ExeConfigurationFileMap map = new System.Configuration.ExeConfigurationFileMap();
-                // Reads App.config from the startup folder by name, not the running executable's
-                // own .exe.config.
+                // Reads App.config from the startup folder by name first, and falls back to the
+                // running executable's own .exe.config when that file lacks the section.
                 map.ExeConfigFilename = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "App.config");
 
                 System.Configuration.Configuration cg = System.Configuration.ConfigurationManager.OpenMappedExeConfiguration(
                     map, System.Configuration.ConfigurationUserLevel.None);
 
                 System.Configuration.ConfigurationSection sec = cg.GetSection(LOGMANAGER_SECTIONNAME);
+                if (sec == null)
+                {
+                    cg = System.Configuration.ConfigurationManager.OpenExeConfiguration(
+                        System.Configuration.ConfigurationUserLevel.None);
+                    sec = cg.GetSection(LOGMANAGER_SECTIONNAME);
+                }
 
                 System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
 
