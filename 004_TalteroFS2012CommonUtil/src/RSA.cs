@@ -394,7 +394,7 @@ namespace Taltero.FS2012.Common.Util
                     arrayList.AddRange(RSA.Decrypt(encryptedBytes, true));
                 }
 
-                return UTF32Encoding.UTF32.GetString(arrayList.ToArray(Type.GetType("System.Byte[]")) as byte[]);
+                return UTF32Encoding.UTF32.GetString(arrayList.ToArray(typeof(byte)) as byte[]);
             }
         }
 
@@ -449,7 +449,7 @@ namespace Taltero.FS2012.Common.Util
                     arrayList.AddRange(RSA.Decrypt(encryptedBytes, true));
                 }
 
-                return UTF32Encoding.UTF32.GetString(arrayList.ToArray(Type.GetType("System.Byte[]")) as byte[]);
+                return UTF32Encoding.UTF32.GetString(arrayList.ToArray(typeof(byte)) as byte[]);
             }
         }
         #endregion
