@@ -55,12 +55,13 @@ namespace Taltero.SPS2012.Tool.UI.Common
                 // only bare quotes gain a backslash.
                 sb.AppendLine(string.Format("rule{0}.ConditionLogicString = \"{1}\";", ind1,
                     rule.ConditionLogicString
-                        .Replace("\\\"", "||\\||").Replace("\"", "\\\"").Replace("||\\||", "\"")));
-                // Line breaks are turned into escape sequences first, because a raw newline inside
+                        .Replace("\\\"", "||\\||").Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("||\\\\||", "\"")));
+                // Line breaks are turned into escape sequences, because a raw newline inside
                 // the emitted string literal would not compile.
                 sb.AppendLine(string.Format("rule{0}.ConditionDisplayLogicString = \"{1}\";", ind1,
-                    rule.ConditionDisplayLogicString.Replace("\r\n", "\\r\\n").Replace("\n", "\\n")
-                        .Replace("\\\"", "||\\||").Replace("\"", "\\\"").Replace("||\\||", "\"")));
+                    rule.ConditionDisplayLogicString.Replace("\\\"", "||\\||").Replace("\\", "\\\\")
+                        .Replace("\r\n", "\\r\\n").Replace("\n", "\\n")
+                        .Replace("\"", "\\\"").Replace("||\\\\||", "\"")));
                 ind2 = 0;
                 char functionStartChar = Convert.ToChar(ResourceManager.GetString("Tool.Display.Rule.FunctionStartChar"));
                 foreach (ACondition condition in rule.RuleConditionList)
@@ -120,7 +121,7 @@ namespace Taltero.SPS2012.Tool.UI.Common
                     // Only the short type name is written, so the emitted code needs usings for
                     // the namespaces of every condition and action type.
                     sb.AppendLine(string.Format("ACondition c{0}_{1} = new {2}();", ind1, ind2, condition.GetType().Name));
-                    sb.AppendLine(string.Format("c{0}_{1}.Key = new FKeyValuePair<string, string>(\"{2}\",\"{3}\");", ind1, ind2, condition.Key.Key.Replace("\\\"","||\\||").Replace("\"", "\\\"").Replace("||\\||",  "\""), condition.Key.Value));
+                    sb.AppendLine(string.Format("c{0}_{1}.Key = new FKeyValuePair<string, string>(\"{2}\",\"{3}\");", ind1, ind2, condition.Key.Key.Replace("\\\"","||\\||").Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("||\\\\||",  "\""), condition.Key.Value));
                     sb.AppendLine(string.Format("rule{0}.RuleConditionList.Add(c{1}_{2});", ind1, ind1, ind2));
                     ind2++;
                 }
@@ -166,7 +167,7 @@ namespace Taltero.SPS2012.Tool.UI.Common
                         action.Key = new FKeyValuePair<string, string>(conKey, action.Key.Value);
                     }
                     sb.AppendLine(string.Format("AAction a{0}_{1} = new {2}();", ind1, ind3, action.GetType().Name));
-                    sb.AppendLine(string.Format("a{0}_{1}.Key = new FKeyValuePair<string, string>(\"{2}\",\"{3}\");", ind1, ind3, action.Key.Key.Replace("\\\"", "||\\||").Replace("\"", "\\\"").Replace("||\\||", "\""), action.Key.Value));
+                    sb.AppendLine(string.Format("a{0}_{1}.Key = new FKeyValuePair<string, string>(\"{2}\",\"{3}\");", ind1, ind3, action.Key.Key.Replace("\\\"", "||\\||").Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("||\\\\||", "\""), action.Key.Value));
                     sb.AppendLine(string.Format("rule{0}.RuleActionList.Add(a{1}_{2});", ind1, ind1, ind3));
                     ind3++;
                 }
@@ -221,11 +222,11 @@ namespace Taltero.SPS2012.Tool.UI.Common
                 }
                 if (ResourceManager.GetFirstKey(ofi.Value.Value) != null)
                 {
-                    sb.AppendLine(string.Format("ofi{0}.Value = new FKeyValuePair<string, string>(\"{1}\",Taltero.FS2012.Common.ResourceManager.GetString(\"{2}\"));", optionFileIndex, ofi.Value.Key, ResourceManager.GetFirstKey(ofi.Value.Value)));
+                    sb.AppendLine(string.Format("ofi{0}.Value = new FKeyValuePair<string, string>(\"{1}\",Taltero.FS2012.Common.ResourceManager.GetString(\"{2}\"));", optionFileIndex, EscapeLiteral(ofi.Value.Key), ResourceManager.GetFirstKey(ofi.Value.Value)));
                 }
                 else
                 {
-                    sb.AppendLine(string.Format("ofi{0}.Value = new FKeyValuePair<string, string>(\"{1}\",\"{2}\");", optionFileIndex, ofi.Value.Key, ofi.Value.Value));
+                    sb.AppendLine(string.Format("ofi{0}.Value = new FKeyValuePair<string, string>(\"{1}\",\"{2}\");", optionFileIndex, EscapeLiteral(ofi.Value.Key), EscapeLiteral(ofi.Value.Value)));
                 }
                 sb.AppendLine(string.Format("ofiList.Add(new OptionFileItem(ofi{0}.Key, ofi{0}.Value));", optionFileIndex));
                 optionFileIndex++;
@@ -254,9 +255,9 @@ namespace Taltero.SPS2012.Tool.UI.Common
                 sb.AppendLine(string.Format("List<FKeyValuePair<string, string>> kvlist{0} = new List<FKeyValuePair<string, string>>();",optionRenameIndex));
                 foreach (FKeyValuePair<string, string> kv in ori.Value)
                 {
-                    // Keys and values here and in the extension list go out without escaping, so a
-                    // quote or backslash in them would break the emitted code.
-                    sb.AppendLine(string.Format("kvlist{0}.Add(new FKeyValuePair<string, string>(\"{1}\",\"{2}\"));", optionRenameIndex, kv.Key, kv.Value));
+                    // Keys and values here and in the extension list have backslashes and quotes
+                    // escaped for the emitted string literal.
+                    sb.AppendLine(string.Format("kvlist{0}.Add(new FKeyValuePair<string, string>(\"{1}\",\"{2}\"));", optionRenameIndex, EscapeLiteral(kv.Key), EscapeLiteral(kv.Value)));
                 }
                 sb.AppendLine(string.Format("ori{0}.Value = kvlist{0};",optionRenameIndex));
                 sb.AppendLine(string.Format("oriList.Add(new OptionRenameItem(ori{0}.Key, ori{0}.Value));", optionRenameIndex));
@@ -286,7 +287,7 @@ namespace Taltero.SPS2012.Tool.UI.Common
                 sb.AppendLine(string.Format("List<string> slist{0} = new List<string>();", optionExtensionIndex));
                 foreach (string s in oei.Value)
                 {
-                    sb.AppendLine(string.Format("slist{0}.Add(\"{1}\");", optionExtensionIndex, s));
+                    sb.AppendLine(string.Format("slist{0}.Add(\"{1}\");", optionExtensionIndex, EscapeLiteral(s)));
                 }
                 sb.AppendLine(string.Format("oei{0}.Value = slist{0};", optionExtensionIndex));
                 sb.AppendLine(string.Format("oeiList.Add(new OptionExtensionItem(oei{0}.Key, oei{0}.Value));", optionExtensionIndex));
@@ -313,9 +314,8 @@ namespace Taltero.SPS2012.Tool.UI.Common
                 {
                     sb.AppendLine(string.Format("odsi{0}.Key = \"{1}\";", optionDynamicScriptItemIndex, odsi.Key));
                 }
-                // The script source has its quotes and CRLF pairs escaped. A lone LF or a
-                // backslash in the source is left as it is.
-                sb.AppendLine(string.Format("odsi{0}.Value = new Script(\"{1}\");", optionDynamicScriptItemIndex, odsi.Value.SourceCode.Replace("\"", "\\\"").Replace("\r\n", "\\r\\n")));
+                // The script source has its backslashes, quotes, CRLF pairs and lone LFs escaped.
+                sb.AppendLine(string.Format("odsi{0}.Value = new Script(\"{1}\");", optionDynamicScriptItemIndex, odsi.Value.SourceCode.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r\n", "\\r\\n").Replace("\n", "\\n")));
                 sb.AppendLine(string.Format("odsiList.Add(new OptionDynamicScriptItem(odsi{0}.Key, odsi{0}.Value));", optionDynamicScriptItemIndex));
                 optionDynamicScriptItemIndex++;
             }
@@ -339,6 +339,11 @@ namespace Taltero.SPS2012.Tool.UI.Common
             // The result only goes to the clipboard. Clipboard.SetText throws on an empty string
             // and needs an STA thread.
             Clipboard.SetText(sb.ToString());
+        }
+
+        private static string EscapeLiteral(string s)
+        {
+            return s == null ? s : s.Replace("\\", "\\\\").Replace("\"", "\\\"");
         }
 
         /// <summary>
