@@ -95,7 +95,8 @@ namespace Taltero.SPS2012.Tool.UI.Common
         public MessageError(string errMessage)
             : this()
         {
-            // The message text is ignored here and the message label is hidden.
+            // In the message box layout the message text is shown in lblError and the message label is hidden.
+            lblError.Text = errMessage;
             SetMessageBoxLayout();
         }
         #endregion 폼로딩
