@@ -128,11 +128,11 @@ namespace Taltero.SPS2012.Tool.UI.Common
             switch (ButtonType)
             {
                 case EnumButtonType.YesNo:
-                    // Panel2Collapsed is only ever set to true here. The YesNoCancel case leaves
-                    // the panel as an earlier call left it on the shared dialog.
+                    // Each case sets Panel2Collapsed itself, because the dialog is shared.
                     MessageConfirm.Instance.splCancel.Panel2Collapsed = true;
                     break;
                 case EnumButtonType.YesNoCancel:
+                    MessageConfirm.Instance.splCancel.Panel2Collapsed = false;
                     break;
                 default:
                     break;
