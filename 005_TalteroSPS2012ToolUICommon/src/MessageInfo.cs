@@ -74,6 +74,8 @@ namespace Taltero.SPS2012.Tool.UI.Common
             CommonInit();
 
             SetMessageBoxLayout();
+
+            this.Message = infoMessage;
         }
 
         public MessageInfo(string txt, string detail)
