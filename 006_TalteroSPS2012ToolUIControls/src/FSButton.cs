@@ -14,6 +14,7 @@ namespace Taltero.SPS2012.Tool.UI.Controls
     public class FSButton : System.Windows.Forms.Button
     {
         private string m_CRUDType;
+        private System.Windows.Forms.ToolTip m_ToolTip;
 
         public FSButton()
         {
@@ -65,7 +66,7 @@ namespace Taltero.SPS2012.Tool.UI.Controls
             {
                 if (!value)//false일
                 {
-                    if (this.BackgroundImage != null)
+                    if (this.BackgroundImage != null && this.Enabled)
                     {
                         this.Tag = this.BackgroundImage.Clone();
                         this.BackgroundImage = GetGrayscale(this.BackgroundImage);
@@ -73,7 +74,7 @@ namespace Taltero.SPS2012.Tool.UI.Controls
                 }
                 else
                 {
-                    if (Tag != null)
+                    if (Tag is Image)
                         this.BackgroundImage = this.Tag as Image;
                 }
                 this.Enabled = value;
@@ -108,7 +109,9 @@ namespace Taltero.SPS2012.Tool.UI.Controls
             {
                 if (string.IsNullOrEmpty(this.Text))
                 {
-                    System.Windows.Forms.ToolTip tooltip = new System.Windows.Forms.ToolTip();
+                    if (m_ToolTip == null)
+                        m_ToolTip = new System.Windows.Forms.ToolTip();
+                    System.Windows.Forms.ToolTip tooltip = m_ToolTip;
                     // Tag doubles as tooltip text. While FEnabled has stored an image there, the
                     // tooltip text is null.
                     tooltip.SetToolTip(this, this.Tag as string);
