@@ -47,10 +47,13 @@ namespace Taltero.SPS2012.Tool.UI.Controls
                 _Rec.Height -= 4;
 
                 //그림을 그립니다.
-                brush = new LinearGradientBrush(_Rec, this.ForeColor ,BackColor, LinearGradientMode.Vertical);
-                // Example: Width 200, Height 23 and Value 50 of 100 fill a 96×19 bar at (2,2),
-                // leaving a 2-pixel inset.
-                e.Graphics.FillRectangle(brush, 2, 2, _Rec.Width, _Rec.Height);
+                if (_Rec.Width > 0)
+                {
+                    brush = new LinearGradientBrush(_Rec, this.ForeColor ,BackColor, LinearGradientMode.Vertical);
+                    // Example: Width 200, Height 23 and Value 50 of 100 fill a 96×19 bar at (2,2),
+                    // leaving a 2-pixel inset.
+                    e.Graphics.FillRectangle(brush, 2, 2, _Rec.Width, _Rec.Height);
+                }
             }
         }
     }
