@@ -22,7 +22,7 @@ namespace Taltero.SPS2012.Tool.UI.Controls
         private ToolStripItem ControlCancelButton { get; set; }
         public FSTitleBar()
         {
-            this.ParentForm = (Form)this.Parent;
+            this.ParentChanged += (s, e) => this.ParentForm = this.FindForm();
             InitializeComponent();
         }
 
@@ -37,7 +37,7 @@ namespace Taltero.SPS2012.Tool.UI.Controls
         }
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(ParentForm.GetType());
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FSTitleBar));
             this.FormTitle = new System.Windows.Forms.ToolStripLabel();
             this.CancelButton = new System.Windows.Forms.ToolStripButton();
             this.MaxButton = new System.Windows.Forms.ToolStripButton();
