@@ -86,7 +86,7 @@ namespace Taltero.SPS2012.Tool.UI.Core
                         // must marshal to the UI thread.
                         currentWork = delegate()
                         {
-                            foreach (IWork CurrentWork in WorkList)
+                            foreach (IWork CurrentWork in WorkList.ToList())
                             {
                                 if (CurrentWork.WorkState == EnumWorkState.STAND_BY)
                                 {
@@ -143,7 +143,7 @@ namespace Taltero.SPS2012.Tool.UI.Core
                         // No skips just that job.
                         currentWork = delegate()
                         {
-                            foreach (IWork CurrentWork in WorkList)
+                            foreach (IWork CurrentWork in WorkList.ToList())
                             {
                                 if (CurrentWork.WorkState == EnumWorkState.ANALYSIS_END)
                                 {
@@ -215,9 +215,8 @@ namespace Taltero.SPS2012.Tool.UI.Core
                     createdFunc.ArgumentItemArray = existFunc.ArgumentItemArray;
                     createdFunc.OwnerRule = RuleItem;
                     createdFunc.OwnerWork = Work;
-                    // This assigns CustomAction to itself, so the template's CustomAction is not
-                    // carried over.
-                    createdFunc.CustomAction = createdFunc.CustomAction;
+                    // The template's CustomAction is carried over to the copy.
+                    createdFunc.CustomAction = existFunc.CustomAction;
                     
                     RuleItem.RuleActionList.Add(createdFunc);
                 }
