@@ -146,20 +146,20 @@ namespace Taltero.SPS2012.Tool.UI.Forms
 			string logDefaultKey = ResourceManager.GetString("Tool.Display.RuleOption.LogDefaultKey");
 			var logPath = Core.OptionManager.Instance.PathItemList
 				.Where(x => x.Key == logDefaultKey)
-				.FirstOrDefault()
-				.Value;
+				.Select(x => x.Value)
+				.FirstOrDefault();
 
 			string filterDefaultKey = ResourceManager.GetString("Tool.Display.RuleOption.FilterDefaultKey");
 			var filterPath = Core.OptionManager.Instance.PathItemList
 				.Where(x => x.Key == filterDefaultKey)
-				.FirstOrDefault()
-				.Value;
+				.Select(x => x.Value)
+				.FirstOrDefault();
 
 			string compressDefaultKey = ResourceManager.GetString("Tool.Display.RuleOption.CompressDefaultKey");
 			var compressPath = Core.OptionManager.Instance.PathItemList
 				.Where(x => x.Key == compressDefaultKey)
-				.FirstOrDefault()
-				.Value;
+				.Select(x => x.Value)
+				.FirstOrDefault();
 
 			this.cbxLang.SelectedIndex = OptionManager.Instance.LangIndex;
 			// A missing path leaves the text box as the designer made it.
