@@ -68,7 +68,10 @@ namespace Taltero.SPS2012.Tool.UI.Forms
 							{
 								while (true)
 								{
-									this.lblFSFormTopText.Text = string.Format("{0}/{1}", this.INFO.Count.ToString(), tail);
+									this.Invoke((MethodInvoker)delegate
+									{
+										this.lblFSFormTopText.Text = string.Format("{0}/{1}", this.INFO.Count.ToString(), tail);
+									});
 									Thread.Sleep(10);
 								}
 							}
@@ -79,11 +82,21 @@ namespace Taltero.SPS2012.Tool.UI.Forms
 						this.DisplayThread = new Thread(threadStart);
 						ParameterizedThreadStart start = delegate(object obj)
 						{
-							CompressUtil.SaveAsDecompressedDirectory(fileInfo.FullName, fileInfo.DirectoryName, obj as DecompressDisplayInfo);
+							try
+							{
+								CompressUtil.SaveAsDecompressedDirectory(fileInfo.FullName, fileInfo.DirectoryName, obj as DecompressDisplayInfo);
+							}
+							catch (System.Exception ex)
+							{
+								Taltero.SPS2012.Tool.UI.Core.ExceptionManager.Publish(ex);
+							}
 							// The display thread is aborted after extraction returns, so the count
 							// stops before the form closes.
 							this.DisplayThread.Abort();
-							base.Close();
+							this.Invoke((MethodInvoker)delegate
+							{
+								base.Close();
+							});
 						};
 						this.MainThread = new Thread(start);
 						this.DisplayThread.Start();
