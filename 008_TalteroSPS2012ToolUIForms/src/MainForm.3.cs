@@ -83,9 +83,20 @@ namespace Taltero.SPS2012.Tool.UI.Forms
 
                         // The state check is repeated because the confirm dialog is modal and
                         // works keep running while it is open. A work can start analysing between
-                        // the first pass and the user's answer. If it has, the loop returns, but
-                        // any work already handled earlier in this same loop keeps its replaced
-                        // path.
+                        // the first pass and the user's answer. If it has, logout is refused
+                        // before any path is replaced.
+                        foreach (IWorkIO work in WorkManager.Instance.WorkList)
+                        {
+                            if (work.SourcePath.First().ToString().ToLower() != mappedDriveName.ToLower() && work.DestPath.First().ToString().ToLower() != mappedDriveName.ToLower())
+                                continue;
+
+                            if (work.WorkState == EnumWorkState.WaitAnalysis || work.WorkState == EnumWorkState.Analysising)
+                            {
+                                MessageHelper.Instance.ToolTipMessage(this.btnShowLogin, ToolTipIcon.None, string.Empty, ResourceManager.GetString("Tool.Display.Main.NetWorkDriveUsedError"), 3000, new Point(0, -40));
+                                return;
+                            }
+                        }
+
                         foreach (IWorkIO work in WorkManager.Instance.WorkList)
                         {
                             if (work.SourcePath.First().ToString().ToLower() != mappedDriveName.ToLower() && work.DestPath.First().ToString().ToLower() != mappedDriveName.ToLower())
@@ -168,9 +179,18 @@ namespace Taltero.SPS2012.Tool.UI.Forms
                         }
                     }
 
-                    // The single-mode thread reference is only cleared here, not aborted.
+                    // The single-mode thread is aborted and its reference cleared here.
                     if (WorkManager.Instance.SingleThread != null)
+                    {
+                        try
+                        {
+                            WorkManager.Instance.SingleThread.Abort();
+                        }
+                        catch
+                        {
+                        }
                         WorkManager.Instance.SingleThread = null;
+                    }
 
                     // Both option sets are saved only after all threads are stopped. The rule file
                     // is then released, so a closing work cannot change the state that gets
