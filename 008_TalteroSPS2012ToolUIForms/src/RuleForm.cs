@@ -480,10 +480,10 @@ namespace Taltero.SPS2012.Tool.UI.Forms
                 RadioButtonChanagedCommon(sender);
 
                 //라디오 버튼 이전 값 갱신
-                if (BeforeRadioButton == null)
+                if ((sender as FSRadioButton).Checked)
                 {
-                    // Records the first checked button only once. After that,
-                    // RadioButtonChanagedCommon or RadioButtonRender keep it current.
+                    // Records the button that stays checked after the click. A declined switch
+                    // leaves the sender unchecked, so the previous button is kept.
                     BeforeRadioButton = ((sender as FSRadioButton).Checked) ? (sender as FSRadioButton) : null;
                 }
             }
@@ -813,13 +813,6 @@ namespace Taltero.SPS2012.Tool.UI.Forms
                     //현재 항목 인덱스 저장
                     int index = trvCondition.SelectedNode.Index;
 
-                    //삭제 전 논리 연산자 동기화
-                    if (trvCondition.SelectedNode.NextNode == null && trvCondition.SelectedNode.PrevNode != null) //선택된 노드의 다음 노드가 없고 이전 노드가 있다면
-                    {
-                        (trvCondition.SelectedNode.PrevNode as FSTreeNode).LogicString = string.Empty;//이전 항목 앞 논리 연산자 제거.
-                        index--;
-                    }
-
                     //하위 노드 삭제 여부 확인
                     if (trvCondition.SelectedNode.Nodes.Count > 0)
                     {
@@ -829,6 +822,13 @@ namespace Taltero.SPS2012.Tool.UI.Forms
                         {
                             return;
                         }
+                    }
+
+                    //삭제 전 논리 연산자 동기화
+                    if (trvCondition.SelectedNode.NextNode == null && trvCondition.SelectedNode.PrevNode != null) //선택된 노드의 다음 노드가 없고 이전 노드가 있다면
+                    {
+                        (trvCondition.SelectedNode.PrevNode as FSTreeNode).LogicString = string.Empty;//이전 항목 앞 논리 연산자 제거.
+                        index--;
                     }
                     
                     //현재 항목 제거
@@ -1871,6 +1871,7 @@ namespace Taltero.SPS2012.Tool.UI.Forms
                             trvCondition.Nodes[0].Nodes.Clear();
                             LogicRender();
                             lbxAction.Items.Clear();
+                            lbxAction.Tag = new List<string>();
                             break;
                         case DialogResult.No:
                             // Declining restores the previous button. Nothing is cleared.
@@ -2315,7 +2316,7 @@ namespace Taltero.SPS2012.Tool.UI.Forms
             }
             catch
             {
-                return;
+                throw;
             }
         }
 
@@ -2435,7 +2436,7 @@ namespace Taltero.SPS2012.Tool.UI.Forms
                     }
                     else if ((Owner as WorkForm).CRUDType == EnumCRUDType.Modify)
                     {
-                        var query = UpdateWork.WorkRuleList.Select(x => x.RuleName);
+                        var query = (UpdateWork.WorkRuleList ?? new List<ARule>()).Select(x => x.RuleName);
 
                         if (query.Where(x => x.ToString() == txtRuleName.Text).Count() > 0)
                         {
@@ -2585,9 +2586,9 @@ namespace Taltero.SPS2012.Tool.UI.Forms
                 // '|' stay intact.
                 string value = item.Substring(item.IndexOf('|') + 1).ToString();
                 string name = key.Split(Convert.ToChar(ResourceManager.GetString("Tool.Display.Rule.FunctionStartChar"))).FirstOrDefault();
-                // The name must match a current condition type exactly. Otherwise index is -1 and
-                // the indexer throws.
-                int index = OptionManager.Instance.GetCurrentConditionTypes.Select(x => x.GetProperty("Name").GetValue(Activator.CreateInstance(x), null)).ToList().IndexOf(name);
+                // The name must match a current condition type, ignoring case and spaces. Otherwise
+                // index is -1 and the indexer throws.
+                int index = OptionManager.Instance.GetCurrentConditionTypes.Select(x => (x.GetProperty("Name").GetValue(Activator.CreateInstance(x), null) as string).Replace(" ", "").ToLower()).ToList().IndexOf(name.ToLower());
                 ACondition instance = Activator.CreateInstance(OptionManager.Instance.GetCurrentConditionTypes[index]) as ACondition;
                 instance.Key = new FKeyValuePair<string, string>(key, value);
 
