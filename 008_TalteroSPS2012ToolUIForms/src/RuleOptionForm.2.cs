@@ -56,15 +56,16 @@ namespace Taltero.SPS2012.Tool.UI.Forms
                     case 1:
                         if (!string.IsNullOrEmpty(txtExtKeyName.Text) || !string.IsNullOrEmpty(txtExtValueName.Text))
                         {
-                            // The key is added before the value, but the value goes to whichever
-                            // key is selected in the list box, which may not be the one just
-                            // typed.
+                            // The key is added and selected before the value, so the value goes
+                            // to the key just typed, or to the selected key when none is typed.
                             if (!string.IsNullOrEmpty(txtExtKeyName.Text))
                             {
                                 MessageHelper.Instance.RemoveToolTip();
                                 if (!ValidationCheckExtensionKey())
                                     return;
                                 OptionManager.Instance.ExtensionItemList.Add(new OptionExtensionItem(txtExtKeyName.Text, new List<string>()));
+                                ExtensionKeyRender();
+                                lbxExtKey.SelectedIndex = lbxExtKey.Items.Count - 1;
                             }
 
                             if (!string.IsNullOrEmpty(txtExtValueName.Text))
@@ -86,6 +87,8 @@ namespace Taltero.SPS2012.Tool.UI.Forms
                                 if (!ValidationCheckRenameKey())
                                     return;
                                 OptionManager.Instance.RenameItemList.Add(new OptionRenameItem(txtRenameKeyName.Text, new List<FKeyValuePair<string, string>>()));
+                                RenameKeyRender();
+                                lbxRenameKey.SelectedIndex = lbxRenameKey.Items.Count - 1;
                             }
 
                             // Either the old name or the new name alone is enough to attempt
@@ -199,8 +202,9 @@ namespace Taltero.SPS2012.Tool.UI.Forms
                 // dialog instead of reusing a disposed one.
                 m_Instance = null;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageHelper.Instance.DisplayError(ex.Message, string.Empty, ex, System.Reflection.MethodBase.GetCurrentMethod());
             }
         }
 
