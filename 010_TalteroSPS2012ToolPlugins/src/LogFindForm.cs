@@ -340,6 +340,7 @@ namespace Taltero.SPS2012.Tool.Plugins
                     grdResult.Columns.Add(clone);
                 }
 
+                HashSet<int> addedRows = new HashSet<int>();
                 foreach (DataGridViewColumn column in logViewerform.grdLogs.Columns)
                 {
                     if (column.Visible == false) continue;
@@ -349,11 +350,13 @@ namespace Taltero.SPS2012.Tool.Plugins
                     for (int i = 0; i < rowCount; i++)
                     {
                         if (string.IsNullOrEmpty(value) == true) break;
+                        if (addedRows.Contains(i)) continue;
+                        int resultCount = this.grdResult.Rows.Count;
                         string localvalue = logViewerform.grdLogs[column.Index, i].Value as string;
 
                         if (localvalue == null)
                         {
-                            break;
+                            continue;
                         }
 
                         List<object> objects = new List<object>();
@@ -399,6 +402,7 @@ namespace Taltero.SPS2012.Tool.Plugins
                                 break;
                             }
                         }
+                        if (this.grdResult.Rows.Count > resultCount) addedRows.Add(i);
                     }
                     index++;
                 }
