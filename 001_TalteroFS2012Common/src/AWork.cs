@@ -282,15 +282,15 @@ namespace Taltero.FS2012.Common
         #endregion
 
         /// <summary>
-        /// Returns true when the target holds sourceDir and, with it removed ignoring case, has no
-        /// colon left. For example, with C:\a and C:\a\b the remainder \b gives true. Null or empty
-        /// input gives false.
+        /// Returns true when the target is sourceDir or lies below it, ignoring case. For example,
+        /// with C:\a, C:\a\b gives true and C:\ab gives false. Null or empty input gives false.
         /// </summary>
         public static bool isInPath(string sourceDir, string target)
         {
             if (String.IsNullOrEmpty(target) || String.IsNullOrEmpty(sourceDir))
                 return false;
-            return target.ToLower().Contains(sourceDir.ToLower()) && !target.ToLower().Replace(sourceDir.ToLower(), string.Empty).Contains(@":");
+            string baseDir = sourceDir.ToLower().TrimEnd(System.IO.Path.DirectorySeparatorChar, System.IO.Path.AltDirectorySeparatorChar);
+            return target.ToLower() == baseDir || target.ToLower().StartsWith(baseDir + System.IO.Path.DirectorySeparatorChar, StringComparison.Ordinal);
         }
 
         #region [Fields]

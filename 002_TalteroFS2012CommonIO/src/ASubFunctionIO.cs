@@ -167,11 +167,10 @@ namespace Taltero.FS2012.Common.IO
                 return false;
             }
 
-            // Removes the base path wherever it occurs, ignoring case. Nothing removed, or any drive
-            // colon left over, means the target is outside the base. For example, base "c:\a",
-            // target "C:\a\b" leaves "\b", which is inside.
-            string result = target.ToLower().Replace(sourceDir.ToLower(), string.Empty);
-            return result != target.ToLower() && !result.Contains(":");
+            // Ignoring case, the target is inside when it is the base path or lies below it. For
+            // example, base "c:\a" holds "C:\a\b" but not "C:\ab".
+            string baseDir = sourceDir.ToLower().TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
+            return target.ToLower() == baseDir || target.ToLower().StartsWith(baseDir + Path.DirectorySeparatorChar, StringComparison.Ordinal);
         }
 
         /// <summary>
