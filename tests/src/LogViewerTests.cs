@@ -212,6 +212,10 @@ public class LogViewerTests : IDisposable
         DataGridViewRow message = find.grdFind.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "Message");
         message.Cells[1].Value = ResourceManager.GetString("Tool.Display.LogViewer.Include");
         message.Cells[2].Value = "analys";
+        // A second column's condition that the same rows meet adds none of them twice.
+        DataGridViewRow type = find.grdFind.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "Type");
+        type.Cells[1].Value = ResourceManager.GetString("Tool.Display.LogViewer.Same");
+        type.Cells[2].Value = "N";
 
         typeof(LogFindForm).GetMethod("btnSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(find, new object[] { null, EventArgs.Empty });
         var result = (DataGridView)typeof(LogFindForm).GetField("grdResult", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(find);
