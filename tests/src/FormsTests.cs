@@ -279,6 +279,15 @@ public class FormsTests
             Assert.Equal(new FKeyValuePair<string, string>("old", "new"), options.RenameItemList.Single(x => x.Key == "FormsTests").Value.Single());
             Assert.Equal(new FKeyValuePair<string, string>("FormsTests.txt", "content"), options.FileItemList.Single(x => x.Key == "FormsTests").Value);
             Assert.Equal("int formsTests = 1;", options.DynamicScriptItemList.Single(x => x.Key == "FormsTests").Value.SourceCode.TrimEnd());
+
+            // A new key and its value typed together on the extension tab and confirmed at once.
+            Get<Button>(main, "btnShowRuleOption").PerformClick();
+            form = RuleOptionForm.Instance;
+            Get<TabControl>(form, "fsTabControl1").SelectedIndex = 1;
+            type("txtExtKeyName", "FormsTests2");
+            type("txtExtValueName", "md");
+            click("btnOK");
+            Assert.Equal(new[] { ".md" }, RuleOptions.DeSerialize().ExtensionItemList.Single(x => x.Key == "FormsTests2").Value);
         }
         finally
         {
