@@ -155,6 +155,13 @@ public class FormsTests
             arguments.OfType<NumericUpDown>().Single().Value = 3;
             arguments.OfType<ComboBox>().Single().SelectedIndex = 1;
             MakeRuleForm.Instance.btnOK.PerformClick();
+            // Logic text that the parser stops in part way keeps the window on the conditions page.
+            var scriptor = Get<Control>(form, "stbxRuleScriptor");
+            string logic = scriptor.Text;
+            scriptor.Text = "(" + logic.Trim() + ")x)";
+            Get<Button>(form, "btnConditionNext").PerformClick();
+            Assert.True(pages[1].Visible);
+            scriptor.Text = logic;
             Get<Button>(form, "btnConditionNext").PerformClick();
 
             // An action: copy to the destination, with its defaults.
