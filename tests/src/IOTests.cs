@@ -318,6 +318,8 @@ public class IOTests : IDisposable
         Assert.Contains(Path.Combine(Dst, "sub", "renamed-c.txt"), renamed);
         Assert.Contains(Path.Combine(Dst, "sub", "deep", "renamed-d.docx"), renamed);
         Assert.Equal("a.txt,b.jpg,empty/,sub/,sub/c.txt,sub/deep/,sub/deep/d.docx", List(Src));
+        // The check that RuleForm's Finish makes refuses a rename whose second text holds a group character.
+        Assert.False(Fn<ActionIORename>("type.true,\"c.\",\"c(\"", "ArgumentCommonTrueFalse|ArgumentCommonCustomTextValue|ArgumentCommonCustomTextValue").ArgCheck());
     }
 
     [Fact]
