@@ -43,8 +43,7 @@ namespace Taltero.SPS2012.Tool.UI.Forms
 		{
 			try
 			{
-				bool flag = System.IO.File.Exists(path);
-				if (flag)
+				if (System.IO.File.Exists(path))
 				{
 					System.IO.FileInfo fileInfo = new System.IO.FileInfo(path);
 					ICSharpCode.SharpZipLib.Zip.ZipFile zipFile = new ICSharpCode.SharpZipLib.Zip.ZipFile(path);
@@ -52,11 +51,9 @@ namespace Taltero.SPS2012.Tool.UI.Forms
 					string extension = fileInfo.Extension;
 					// Only the exact lowercase ".fnz" extension is extracted; other files, or a
 					// missing path, do nothing and show no error.
-					bool flag2 = ".fnz" == extension;
-					if (flag2)
+					if (".fnz" == extension)
 					{
-						bool flag3 = this.INFO == null;
-						if (flag3)
+						if (this.INFO == null)
 						{
 							this.INFO = new Taltero.FS2012.Common.Util.DecompressDisplayInfo();
 						}
@@ -114,8 +111,7 @@ namespace Taltero.SPS2012.Tool.UI.Forms
 		}
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
