@@ -484,7 +484,7 @@ namespace Taltero.SPS2012.Tool.UI.Forms
                 {
                     // Records the button that stays checked after the click. A declined switch
                     // leaves the sender unchecked, so the previous button is kept.
-                    BeforeRadioButton = ((sender as FSRadioButton).Checked) ? (sender as FSRadioButton) : null;
+                    BeforeRadioButton = sender as FSRadioButton;
                 }
             }
             catch
