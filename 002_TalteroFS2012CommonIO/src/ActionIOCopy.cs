@@ -63,9 +63,9 @@ namespace Taltero.FS2012.Common.IO
 
             var ownerWork = OwnerWork as IWorkIO;
 
-            bool keepSourceFile = false;
+            bool overwrite = false;
             
-            keepSourceFile = (bool)ArgumentItemArray.Where(x => x.GetType().Name == typeof(ArgumentCommonTrueFalse).Name)
+            overwrite = (bool)ArgumentItemArray.Where(x => x.GetType().Name == typeof(ArgumentCommonTrueFalse).Name)
                 .FirstOrDefault()
                 .ReturnValue(Args.Where(x => x.Key == typeof(ArgumentCommonTrueFalse).Name).FirstOrDefault().Value.ToString(), null);
 
@@ -80,7 +80,7 @@ namespace Taltero.FS2012.Common.IO
 
             if (File.Exists(SourcePath) && doing != 2)
             {
-                var copyFileFunc = new SubFunctionIOFileCopy(SourcePath, DestPath, keepSourceFile, this);
+                var copyFileFunc = new SubFunctionIOFileCopy(SourcePath, DestPath, overwrite, this);
                 copyFileFunc.SubFunctionStart();
             }
             else if (Directory.Exists(SourcePath) && doing != 1)
@@ -110,7 +110,7 @@ namespace Taltero.FS2012.Common.IO
                         // the copy helper; no file copy is started.
                         if (doing == 2)
                         {
-                            var copyFileFunc = new SubFunctionIOFileCopy(SourcePath, destFolderPath, keepSourceFile, this);
+                            var copyFileFunc = new SubFunctionIOFileCopy(SourcePath, destFolderPath, overwrite, this);
                             
                             copyFileFunc.SetLog(ResourceManager.GetString("Tool.Display.Rule.FolderCopy"), "LOG");
                         }
@@ -129,7 +129,7 @@ namespace Taltero.FS2012.Common.IO
                     ownerWork.CurrentSourcePath = SourcePath;
                     ownerWork.CurrentDestPath = destFilepath;
 
-                    var copyFileFunc = new SubFunctionIOFileCopy(filePath, destFilepath, keepSourceFile, this);
+                    var copyFileFunc = new SubFunctionIOFileCopy(filePath, destFilepath, overwrite, this);
 
                     copyFileFunc.SubFunctionStart();
                 }

@@ -63,11 +63,11 @@ namespace Taltero.FS2012.Common.IO
 
             var ownerWork = OwnerWork as IWorkIO;
 
-            bool keepSourceFile = false;
+            bool overwrite = false;
 
-            // The keep-source flag is read from the stored argument keyed by the true/false
+            // The overwrite flag is read from the stored argument keyed by the true/false
             // argument type name; a missing entry throws rather than falling back to false.
-            keepSourceFile = (bool)ArgumentItemArray.Where(x => x.GetType().Name == typeof(ArgumentCommonTrueFalse).Name)
+            overwrite = (bool)ArgumentItemArray.Where(x => x.GetType().Name == typeof(ArgumentCommonTrueFalse).Name)
                 .FirstOrDefault()
                 .ReturnValue(Args.Where(x => x.Key == typeof(ArgumentCommonTrueFalse).Name).FirstOrDefault().Value.ToString(), null);
 
@@ -76,7 +76,7 @@ namespace Taltero.FS2012.Common.IO
 
             if (File.Exists(SourcePath))
             {
-                var moveFileFunc = new SubFunctionIOFileMove(SourcePath, DestPath, keepSourceFile, this);
+                var moveFileFunc = new SubFunctionIOFileMove(SourcePath, DestPath, overwrite, this);
                 moveFileFunc.SubFunctionStart();
             }
             else if (Directory.Exists(SourcePath))
@@ -95,7 +95,7 @@ namespace Taltero.FS2012.Common.IO
                     ownerWork.CurrentSourcePath = SourcePath;
                     ownerWork.CurrentDestPath = destFilepath;
 
-                    var moveFileFunc = new SubFunctionIOFileMove(filePath, destFilepath, keepSourceFile, this);
+                    var moveFileFunc = new SubFunctionIOFileMove(filePath, destFilepath, overwrite, this);
 
                     moveFileFunc.SubFunctionStart();
                 }
