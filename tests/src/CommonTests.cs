@@ -59,7 +59,7 @@ public class CommonTests
         }
     }
 
-    // 007/OptionManager offers every condition and action class of 001 and 002 (those that
+    // Core OptionManager offers every condition and action class of Common and Common.IO (those that
     // implement CurrentType or ICommon).
     [Fact]
     public void EveryConditionAndActionIsOfferedByTheTypeListsOfCoreOptionManager()
@@ -79,7 +79,7 @@ public class CommonTests
     {
         string root = Path.GetFullPath(Path.Combine(Application.StartupPath, "..", ".."));
         var keys = Directory.GetFiles(root, "*.cs", SearchOption.AllDirectories)
-            .Where(f => Regex.IsMatch(f, @"[\\/]0\d\d_[^\\/]+[\\/]src[\\/]"))
+            .Where(f => Regex.IsMatch(f, @"[\\/]Taltero\.[^\\/]+[\\/]src[\\/]"))
             .SelectMany(f => Regex.Matches(File.ReadAllText(f), @"GetString(?:Format)?\(\s*@?""([^""]+)""").Cast<Match>())
             .Select(m => m.Groups[1].Value).Distinct().ToList();
         var english = ResourceManager.Instance.GetResourceSet(new CultureInfo("en-US"), true, false);

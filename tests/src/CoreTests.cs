@@ -13,7 +13,7 @@ using Xunit;
 using LogManager = Taltero.FS2012.Common.Log.LogManager;
 using OptionManager = Taltero.SPS2012.Tool.UI.Core.OptionManager;
 
-// 007 and 005: the rule store, the rule options, the log path and the dialogs.
+// Tool.UI.Core and Tool.UI.Common: the rule store, the rule options, the log path and the dialogs.
 public class CoreTests
 {
     static byte[] Keep(string file) => File.Exists(file) ? File.ReadAllBytes(file) : null;

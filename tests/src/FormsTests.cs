@@ -15,7 +15,7 @@ using Xunit;
 using CommonOptions = Taltero.FS2012.Common.OptionManager;
 using RuleOptions = Taltero.SPS2012.Tool.UI.Core.OptionManager;
 
-// 008: the main window and the screens it opens, driven through their own controls.
+// Tool.UI.Forms: the main window and the screens it opens, driven through their own controls.
 public class FormsTests
 {
     const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;

@@ -11,7 +11,7 @@ using Xunit;
 using OptionManager = Taltero.FS2012.Common.OptionManager;
 using RuleOptions = Taltero.SPS2012.Tool.UI.Core.OptionManager;
 
-// The engine of 002 on a small source tree, driven through 007/WorkManager:
+// The engine of Common.IO on a small source tree, driven through Core WorkManager:
 // src/a.txt (5 bytes), src/b.jpg (2048), src/sub/c.txt (3), src/sub/deep/d.docx (1), src/empty/.
 public class IOTests : IDisposable
 {

@@ -14,7 +14,7 @@ using Xunit;
 using LogManager = Taltero.FS2012.Common.Log.LogManager;
 using OptionManager = Taltero.SPS2012.Tool.UI.Core.OptionManager;
 
-// 010, the log viewer, on logs the program's own LogManager wrote where the LOG option points.
+// Tool.Plugins, the log viewer, on logs the program's own LogManager wrote where the LOG option points.
 public class LogViewerTests : IDisposable
 {
     readonly string root = Path.Combine(Path.GetTempPath(), "LogViewerTests" + Guid.NewGuid().ToString("N"));

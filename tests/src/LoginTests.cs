@@ -8,7 +8,7 @@ using Taltero.SPS2012.Tool.UI.Common;
 using Taltero.SPS2012.Tool.UI.Forms;
 using Xunit;
 
-// 008 LoginForm (through 001 SharePointLogin and the SharePoint stand-in), ProductInfoForm and LicenseKeyForm.
+// Forms LoginForm (through Common SharePointLogin and the SharePoint stand-in), ProductInfoForm and LicenseKeyForm.
 public class LoginTests
 {
     static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();

@@ -17,7 +17,7 @@ public class UtilTests
         File.WriteAllBytes(Path.Combine(dest, "b.bin"), new byte[] { 0, 1, 2, 255 });
         File.WriteAllText(Path.Combine(dest, "sub", "c.txt"), "gamma");
 
-        // 002 WorkIO.Execute: pack into the parent as <DestPath>.fnz, then delete the folder.
+        // Common.IO WorkIO.Execute: pack into the parent as <DestPath>.fnz, then delete the folder.
         CompressUtil.SaveAsCompressedDirectory(dest, new DirectoryInfo(dest).Parent.FullName, dest, ".fnz");
         Directory.Delete(dest, true);
 
@@ -26,7 +26,7 @@ public class UtilTests
             Assert.Equal(new[] { "dest/", "dest/a.txt", "dest/b.bin", "dest/sub/", "dest/sub/c.txt" }, zipFile.Cast<ZipEntry>().Select(x => x.Name).OrderBy(x => x, StringComparer.Ordinal));
         }
 
-        // 008 DecompressForm: extract beside the archive.
+        // Forms DecompressForm: extract beside the archive.
         DecompressDisplayInfo info = new DecompressDisplayInfo();
         CompressUtil.SaveAsDecompressedDirectory(dest + ".fnz", root, info);
         Assert.Equal(5, info.Count);
@@ -43,7 +43,7 @@ public class UtilTests
         string xml = "<?xml version=\"1.0\"?>\r\n<OptionManager>규칙</OptionManager>";
         File.WriteAllText(path, xml);
 
-        // 007 OptionManager: isEncryptFile holds a file encrypted when this decrypt doesn't throw.
+        // Core OptionManager: isEncryptFile holds a file encrypted when this decrypt doesn't throw.
         Assert.ThrowsAny<Exception>(() => Cryption.GetDecStringFromEncFile(path, EnumDecKeyType.STYLEWORKER, true));
 
         Cryption.SetEncFileFromDecFile(path, path, EnumEncKeyType.STYLEWORKER, true);
@@ -82,7 +82,7 @@ public class UtilTests
     [Fact]
     public void Licence_FindsNoRecordAndCannotMakeOne()
     {
-        // 008 MainForm new work: sync, then compare the product type with Free and Trial.
+        // Forms MainForm new work: sync, then compare the product type with Free and Trial.
         Cryption.UsersKeySyncToCurrentUserKey();
         Assert.Null(Cryption.GetCurrentProductType());
         Assert.NotEqual(Cryption.FreeKey, Cryption.TrialKey);

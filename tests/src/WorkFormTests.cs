@@ -14,7 +14,7 @@ using Xunit;
 using Timer = System.Windows.Forms.Timer;
 using RuleOptions = Taltero.SPS2012.Tool.UI.Core.OptionManager;
 
-// 008: WorkForm makes and changes works; DynamicScriptEditForm edits a rule option's script.
+// Tool.UI.Forms: WorkForm makes and changes works; DynamicScriptEditForm edits a rule option's script.
 // Source tree: src/a.txt, src/c.bin, src/sub/b.txt, src/empty/.
 public class WorkFormTests : IDisposable
 {

@@ -10,11 +10,11 @@ static class Program
     [STAThread]
     static void Main()
     {
-        // 009: the classes and methods of the Taltero assemblies this program references.
+        // EntryPoint: the classes and methods of the Taltero assemblies this program references.
         ApiListExporter.Export();
         Console.WriteLine(Clipboard.GetText());
 
-        // 005: C# source that rebuilds the current rules, loaded as the main window loads them
+        // UI.Common: C# source that rebuilds the current rules, loaded as the main window loads them
         // (the rule options first; a first start seeds the default rules).
         OptionManager.Instance.ToString();
         RuleManager.Instance.GetRuleFile(null);

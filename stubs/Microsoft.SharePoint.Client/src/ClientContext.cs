@@ -1,5 +1,5 @@
 // Stand-in for the SharePoint client library (Microsoft.SharePoint.Client), which no package
-// registry serves. It holds only the members the program calls (001/SharePointLogin.cs) and
+// registry serves. It holds only the members the program calls (Taltero.FS2012.Common/src/SharePointLogin.cs) and
 // serves the sites of one "server" from a local folder, named by the environment variable
 // TALTERO_SHAREPOINT_FOLDER: the URL path of a site is a folder under it (the host is not used),
 // a subfolder holding a file named ".web" is a sub-site, and every other subfolder is a document

@@ -10,7 +10,7 @@ namespace Taltero.FS2012.Common.Log
 		OPERATION = 2,
 		PERFORMANCE = 3,
 
-		// The same four kinds under the names the IO engine (002) and the forms (008) write.
+		// The same four kinds under the names the IO engine (Common.IO) and the forms (Tool.UI.Forms) write.
 		Normal = NORMAL,
 		Error = ERROR,
 		Filter = OPERATION,

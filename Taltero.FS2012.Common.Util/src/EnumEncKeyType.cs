@@ -11,7 +11,7 @@ namespace Taltero.FS2012.Common.Util
         RSA,
         TripleDES,
 
-        // RuleOptions.xml (007 OptionManager): the unique ASE case, keyed by the MAC address alone.
+        // RuleOptions.xml (Core OptionManager): the unique ASE case, keyed by the MAC address alone.
         STYLEWORKER = ASE,
     }
 }

@@ -10,7 +10,7 @@ namespace Taltero.FS2012.Common.Util
         RSA,
         TripleDES,
 
-        // RuleOptions.xml (007 OptionManager) and the saved login name (008 MainForm): the unique
+        // RuleOptions.xml (Core OptionManager) and the saved login name (Forms MainForm): the unique
         // ASE case, keyed by the MAC address alone.
         STYLEWORKER = ASE,
         SP_USER = ASE,
