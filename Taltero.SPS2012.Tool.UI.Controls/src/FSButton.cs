@@ -111,10 +111,9 @@ namespace Taltero.SPS2012.Tool.UI.Controls
                 {
                     if (m_ToolTip == null)
                         m_ToolTip = new System.Windows.Forms.ToolTip();
-                    System.Windows.Forms.ToolTip tooltip = m_ToolTip;
                     // Tag doubles as tooltip text. While FEnabled has stored an image there, the
                     // tooltip text is null.
-                    tooltip.SetToolTip(this, this.Tag as string);
+                    m_ToolTip.SetToolTip(this, this.Tag as string);
                 }
             }
             catch
