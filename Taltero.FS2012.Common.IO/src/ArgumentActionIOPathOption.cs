@@ -90,7 +90,7 @@ namespace Taltero.FS2012.Common.IO
         public override void SetControlValue(object arg)
         {
             this.GetControl();
-            arg = this.Where( x => x.Value  as string == arg as string).FirstOrDefault().DisplayValue;
+            arg = this.Where( x => x.Value  as string == arg as string).Select(x => x.DisplayValue).FirstOrDefault();
             (ArgumentControl as ComboBox).SelectedIndex = (ArgumentControl as ComboBox).Items.IndexOf(arg);
         }
 

@@ -79,7 +79,7 @@ namespace Taltero.FS2012.Common.IO
             var control = GetControl();
             // The stored key is turned back into its display text before the combo-box item is
             // looked up.
-            arg = this.Where(x => (x.Value as string) == (arg as string)).FirstOrDefault().DisplayValue;
+            arg = this.Where(x => (x.Value as string) == (arg as string)).Select(x => x.DisplayValue).FirstOrDefault();
             (ArgumentControl as System.Windows.Forms.ComboBox).SelectedIndex = (ArgumentControl as System.Windows.Forms.ComboBox).Items.IndexOf(arg);
 		}
 

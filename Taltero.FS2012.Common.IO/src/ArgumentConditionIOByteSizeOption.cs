@@ -61,7 +61,7 @@ namespace Taltero.FS2012.Common.IO
             GetControl();
             // The stored value is turned back into its display text before the combo box item is
             // selected.
-            arg = this.Where(x => x.Value as string == arg as string).FirstOrDefault().DisplayValue;
+            arg = this.Where(x => x.Value as string == arg as string).Select(x => x.DisplayValue).FirstOrDefault();
             (ArgumentControl as ComboBox).SelectedIndex = (ArgumentControl as ComboBox).Items.IndexOf(arg);
         }
         public override void ArgumentSetting()

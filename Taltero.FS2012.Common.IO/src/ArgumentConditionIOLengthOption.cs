@@ -86,8 +86,9 @@ namespace Taltero.FS2012.Common.IO
         /// </returns>
         public override string GetControlValue()
         {
-            // Throws if nothing is selected, unlike the extension list, which returns an empty
-            // string.
+            // With nothing selected an empty string is returned, as the extension list does.
+            if ((ArgumentControl as ComboBox).SelectedItem == null)
+                return string.Empty;
             string display = (ArgumentControl as ComboBox).SelectedItem.ToString();
             var value = this.Where(x => x.DisplayValue == display).FirstOrDefault().Value;
 
@@ -103,7 +104,7 @@ namespace Taltero.FS2012.Common.IO
             GetControl();
             // The stored Value is turned back into display text, because the ComboBox items are
             // display strings.
-            arg = this.Where(x => x.Value as string == arg as string).FirstOrDefault().DisplayValue;
+            arg = this.Where(x => x.Value as string == arg as string).Select(x => x.DisplayValue).FirstOrDefault();
 
             (ArgumentControl as ComboBox).SelectedIndex = (ArgumentControl as ComboBox).Items.IndexOf(arg);
         }

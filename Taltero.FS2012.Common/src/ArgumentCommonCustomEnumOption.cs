@@ -66,6 +66,8 @@ namespace Taltero.FS2012.Common
         /// </summary>
         public override string GetControlValue()
         {
+            if ((ArgumentControl as ComboBox).SelectedItem == null)
+                return string.Empty;
             String display = (ArgumentControl as ComboBox).SelectedItem.ToString();
             Object value = (
                 from t in this

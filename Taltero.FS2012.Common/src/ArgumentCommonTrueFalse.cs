@@ -101,6 +101,8 @@ namespace Taltero.FS2012.Common
         {
             // The combo shows display text, and that is turned back into "type.true" or
             // "type.false". Saved keys therefore stay the same whatever labels are shown.
+            if ((ArgumentControl as ComboBox).SelectedItem == null)
+                return string.Empty;
             string cmpstr = (ArgumentControl as ComboBox).SelectedItem.ToString();
             var value = this.Where(x => x.DisplayValue == cmpstr).FirstOrDefault().Value;
             return value as string;
@@ -115,7 +117,7 @@ namespace Taltero.FS2012.Common
             //컨트롤 출력
             this.GetControl();
             // Reverse mapping: stored value to display text, then the matching combo index.
-            arg = this.Where(x => x.Value as string == arg as string).FirstOrDefault().DisplayValue;
+            arg = this.Where(x => x.Value as string == arg as string).Select(x => x.DisplayValue).FirstOrDefault();
             (ArgumentControl as ComboBox).SelectedIndex = (ArgumentControl as ComboBox).Items.IndexOf(arg);
         }
 

@@ -91,6 +91,8 @@ namespace Taltero.FS2012.Common
         {
             // Reads the display text and returns the matching Value, so only the resource Value is
             // stored, not the localized text.
+            if ((ArgumentControl as ComboBox).SelectedItem == null)
+                return string.Empty;
             string display = (ArgumentControl as ComboBox).SelectedItem.ToString();
 
             var value = this.Where(x => (x.DisplayValue == display)).FirstOrDefault().Value;
@@ -104,8 +106,8 @@ namespace Taltero.FS2012.Common
             GetControl();
 
             // Maps the stored Value back to its DisplayValue, because the combo box holds display
-            // strings; an unknown value throws on the null result.
-            arg = this.Where(x => ((x.Value as string) == (arg as string))).FirstOrDefault().DisplayValue;
+            // strings; an unknown value gives null, which clears the selection.
+            arg = this.Where(x => ((x.Value as string) == (arg as string))).Select(x => x.DisplayValue).FirstOrDefault();
 
 
             (ArgumentControl as ComboBox).SelectedIndex = (ArgumentControl as ComboBox).Items.IndexOf(arg);

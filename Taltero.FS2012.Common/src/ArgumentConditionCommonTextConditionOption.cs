@@ -102,6 +102,8 @@ namespace Taltero.FS2012.Common
         {
             // The selected display text is turned back into the stored value, so saved keys do not
             // carry display text.
+            if ((ArgumentControl as ComboBox).SelectedItem == null)
+                return string.Empty;
             string cmpstr = (ArgumentControl as ComboBox).SelectedItem.ToString();
             var value = this.Where(x => x.DisplayValue == cmpstr).FirstOrDefault().Value;
             return value as string;
@@ -117,7 +119,7 @@ namespace Taltero.FS2012.Common
             //컨트롤 출력
             this.GetControl();
             // Reverse mapping from stored value to display text, then to the matching combo index.
-            arg = this.Where(x => x.Value as string == arg as string).FirstOrDefault().DisplayValue;
+            arg = this.Where(x => x.Value as string == arg as string).Select(x => x.DisplayValue).FirstOrDefault();
             (ArgumentControl as ComboBox).SelectedIndex = (ArgumentControl as ComboBox).Items.IndexOf(arg);
         }
 

@@ -60,6 +60,8 @@ namespace Taltero.FS2012.Common
 
         public override string GetControlValue()
         {
+            if ((ArgumentControl as ComboBox).SelectedItem == null)
+                return string.Empty;
             String display = (ArgumentControl as ComboBox).SelectedItem.ToString();
             Object value = (
                 from t in this
@@ -76,8 +78,8 @@ namespace Taltero.FS2012.Common
             arg = (
                     from t in this
                     where t.Value as String == arg as String
-                    select t
-                 ).FirstOrDefault().DisplayValue;
+                    select t.DisplayValue
+                 ).FirstOrDefault();
             (ArgumentControl as ComboBox).SelectedIndex = (ArgumentControl as ComboBox).Items.IndexOf(arg);
         }
 
