@@ -891,6 +891,22 @@ namespace Taltero.FS2012.Common.IO
         }
 
         /// <summary>
+        /// Counts a source entry that could not be read and records it in the error view and,
+        /// when logging is on, in the log.
+        /// </summary>
+        private void SourceError(string path, Exception ex)
+        {
+            ErrorCount++;
+            string tempLog = string.Format("Type:\t{0}\nSource:\t{1}\n{2}\n", "ERROR", path, LineStr);
+            innerMessageData["ERROR"].AppendContent(tempLog);
+            if (LogEnabled)
+            {
+                LogManager.WriteLog(LogType.Error, ex.Message,
+                    string.Format("WorkName={0},Source={1},DateKey={2}", WorkName, path, DateKey));
+            }
+        }
+
+        /// <summary>
         /// PathLoop yields every folder and file under Path depth-first, each folder before its
         /// contents. While it goes, it updates the source totals (IsSource) or the destination
         /// totals. Errors and filters are recorded only for the source side.
@@ -924,14 +940,7 @@ namespace Taltero.FS2012.Common.IO
                     {
                         if (IsSource)
                         {
-                            ErrorCount++;
-                            string tempLog = string.Format("Type:\t{0}\nSource:\t{1}\n{2}\n", "ERROR", rootFolderPath, "----------------------------------------------------------------------------------------------------");
-                            innerMessageData["ERROR"].AppendContent(tempLog);
-                            if (LogEnabled)
-                            {
-                                LogManager.WriteLog(LogType.Error, ex.Message,
-                                    string.Format("WorkName={0},Source={1},DateKey={2}", WorkName, rootFolderPath, DateKey));
-                            }
+                            SourceError(rootFolderPath, ex);
                         }
                         continue;
                     }
@@ -970,14 +979,7 @@ namespace Taltero.FS2012.Common.IO
                             }
                             catch (Exception ex)
                             {
-                                ErrorCount++;
-                                string tempLog = string.Format("Type:\t{0}\nSource:\t{1}\n{2}\n", "ERROR", rootFolderPath, "----------------------------------------------------------------------------------------------------");
-                                innerMessageData["ERROR"].AppendContent(tempLog);
-                                if (LogEnabled)
-                                {
-                                    LogManager.WriteLog(LogType.Error, ex.Message,
-                                        string.Format("WorkName={0},Source={1},DateKey={2}", WorkName, rootFolderPath, DateKey));
-                                }
+                                SourceError(rootFolderPath, ex);
                             }
                         }
                         continue;
@@ -1007,14 +1009,7 @@ namespace Taltero.FS2012.Common.IO
                     {
                         if (IsSource)
                         {
-                            ErrorCount++;
-                            string tempLog = string.Format("Type:\t{0}\nSource:\t{1}\n{2}\n", "ERROR", rootFolderPath, "----------------------------------------------------------------------------------------------------");
-                            innerMessageData["ERROR"].AppendContent(tempLog);
-                            if (LogEnabled)
-                            {
-                                LogManager.WriteLog(LogType.Error, ex.Message,
-                                    string.Format("WorkName={0},Source={1},DateKey={2}", WorkName, rootFolderPath, DateKey));
-                            }
+                            SourceError(rootFolderPath, ex);
                         }
                         continue;
                     }
