@@ -162,15 +162,7 @@ namespace Taltero.FS2012.Common.IO
         public virtual bool isInPath(string sourceDir, string target)
         {
             // An empty path on either side never counts as being inside.
-            if (string.IsNullOrEmpty(target) || string.IsNullOrEmpty(sourceDir))
-            {
-                return false;
-            }
-
-            // Ignoring case, the target is inside when it is the base path or lies below it. For
-            // example, base "c:\a" holds "C:\a\b" but not "C:\ab".
-            string baseDir = sourceDir.ToLower().TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
-            return target.ToLower() == baseDir || target.ToLower().StartsWith(baseDir + Path.DirectorySeparatorChar, StringComparison.Ordinal);
+            return AWork.isInPath(sourceDir, target);
         }
 
         /// <summary>

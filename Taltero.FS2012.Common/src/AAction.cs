@@ -74,13 +74,9 @@ namespace Taltero.FS2012.Common
         /// <returns></returns>
         public virtual bool isInPath(string sourceDir,string target)
         {
-            // Compares the folder holding target, not target itself.
-            string cmpVal = new FileInfo(target).Directory.FullName;
-            // Ignoring case, target counts as inside when its folder is sourceDir or lies below it.
-            // "C:\Data\a\f.txt" against "c:\data" gives true; "D:\x\f.txt" or "C:\Data2\f.txt" gives false.
-            string baseDir = sourceDir.ToLower().TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
-            string subString = cmpVal.ToLower();
-            return subString == baseDir || subString.StartsWith(baseDir + Path.DirectorySeparatorChar, StringComparison.Ordinal);
+            // Compares the folder holding target, not target itself: "C:\Data\a\f.txt" against
+            // "c:\data" gives true; "D:\x\f.txt" or "C:\Data2\f.txt" gives false.
+            return AWork.isInPath(sourceDir, new FileInfo(target).Directory.FullName);
         }
 
         /// <summary>
