@@ -54,14 +54,11 @@ namespace Taltero.SPS2012.Tool.UI.Common
                 // written by the resource substitution above, from being escaped a second time, so
                 // only bare quotes gain a backslash.
                 sb.AppendLine(string.Format("rule{0}.ConditionLogicString = \"{1}\";", ind1,
-                    rule.ConditionLogicString
-                        .Replace("\\\"", "||\\||").Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("||\\\\||", "\"")));
+                    EscapeLogic(rule.ConditionLogicString)));
                 // Line breaks are turned into escape sequences, because a raw newline inside
                 // the emitted string literal would not compile.
                 sb.AppendLine(string.Format("rule{0}.ConditionDisplayLogicString = \"{1}\";", ind1,
-                    rule.ConditionDisplayLogicString.Replace("\\\"", "||\\||").Replace("\\", "\\\\")
-                        .Replace("\r\n", "\\r\\n").Replace("\n", "\\n")
-                        .Replace("\"", "\\\"").Replace("||\\\\||", "\"")));
+                    EscapeLogic(rule.ConditionDisplayLogicString).Replace("\r\n", "\\r\\n").Replace("\n", "\\n")));
                 ind2 = 0;
                 char functionStartChar = Convert.ToChar(ResourceManager.GetString("Tool.Display.Rule.FunctionStartChar"));
                 foreach (ACondition condition in rule.RuleConditionList)
@@ -121,7 +118,7 @@ namespace Taltero.SPS2012.Tool.UI.Common
                     // Only the short type name is written, so the emitted code needs usings for
                     // the namespaces of every condition and action type.
                     sb.AppendLine(string.Format("ACondition c{0}_{1} = new {2}();", ind1, ind2, condition.GetType().Name));
-                    sb.AppendLine(string.Format("c{0}_{1}.Key = new FKeyValuePair<string, string>(\"{2}\",\"{3}\");", ind1, ind2, condition.Key.Key.Replace("\\\"","||\\||").Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("||\\\\||",  "\""), condition.Key.Value));
+                    sb.AppendLine(string.Format("c{0}_{1}.Key = new FKeyValuePair<string, string>(\"{2}\",\"{3}\");", ind1, ind2, EscapeLogic(condition.Key.Key), condition.Key.Value));
                     sb.AppendLine(string.Format("rule{0}.RuleConditionList.Add(c{1}_{2});", ind1, ind1, ind2));
                     ind2++;
                 }
@@ -167,7 +164,7 @@ namespace Taltero.SPS2012.Tool.UI.Common
                         action.Key = new FKeyValuePair<string, string>(conKey, action.Key.Value);
                     }
                     sb.AppendLine(string.Format("AAction a{0}_{1} = new {2}();", ind1, ind3, action.GetType().Name));
-                    sb.AppendLine(string.Format("a{0}_{1}.Key = new FKeyValuePair<string, string>(\"{2}\",\"{3}\");", ind1, ind3, action.Key.Key.Replace("\\\"", "||\\||").Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("||\\\\||", "\""), action.Key.Value));
+                    sb.AppendLine(string.Format("a{0}_{1}.Key = new FKeyValuePair<string, string>(\"{2}\",\"{3}\");", ind1, ind3, EscapeLogic(action.Key.Key), action.Key.Value));
                     sb.AppendLine(string.Format("rule{0}.RuleActionList.Add(a{1}_{2});", ind1, ind1, ind3));
                     ind3++;
                 }
@@ -339,6 +336,15 @@ namespace Taltero.SPS2012.Tool.UI.Common
             // The result only goes to the clipboard. Clipboard.SetText throws on an empty string
             // and needs an STA thread.
             Clipboard.SetText(sb.ToString());
+        }
+
+        /// <summary>
+        /// As EscapeLiteral, but a quote that is already escaped (as in the resource lookups put
+        /// into the logic above) becomes a bare quote, which ends and reopens the literal.
+        /// </summary>
+        private static string EscapeLogic(string s)
+        {
+            return s.Replace("\\\"", "||\\||").Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("||\\\\||", "\"");
         }
 
         private static string EscapeLiteral(string s)
