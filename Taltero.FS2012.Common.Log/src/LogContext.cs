@@ -198,15 +198,10 @@ namespace Taltero.FS2012.Common.Log
                     return (Guid)data;
                 }
 
-                if (data is string)
+                Guid parsed;
+                if (data is string && Guid.TryParse((string)data, out parsed))
                 {
-                    try
-                    {
-                        return new Guid((string)data);
-                    }
-                    catch (FormatException)
-                    {
-                    }
+                    return parsed;
                 }
 
                 return Guid.Empty;
