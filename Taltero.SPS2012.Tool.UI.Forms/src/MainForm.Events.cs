@@ -58,21 +58,8 @@ namespace Taltero.SPS2012.Tool.UI.Forms
                         // While any work on the drive is waiting for analysis or is analysing,
                         // logout is refused before the user is even asked to confirm. The drive
                         // cannot be removed from under a running analysis.
-                        foreach (IWorkIO work in WorkManager.Instance.WorkList)
-                        {
-                            // Only the first character of each path is compared with the drive
-                            // letter, case-insensitively. A UNC path or a relative path is
-                            // therefore never counted as being on the mapped drive, unless its
-                            // first character happens to match the letter.
-                            if (work.SourcePath.First().ToString().ToLower() != mappedDriveName.ToLower() && work.DestPath.First().ToString().ToLower() != mappedDriveName.ToLower())
-                                continue;
-
-                            if (work.WorkState == EnumWorkState.WaitAnalysis || work.WorkState == EnumWorkState.Analysising)
-                            {
-                                MessageHelper.Instance.ToolTipMessage(this.btnShowLogin, ToolTipIcon.None, string.Empty, ResourceManager.GetString("Tool.Display.Main.NetWorkDriveUsedError"), 3000, new Point(0, -40));
-                                return;
-                            }
-                        }
+                        if (MappedDriveInAnalysis(mappedDriveName))
+                            return;
 
                         DialogResult result = MessageHelper.Instance.DisplayConfirm(ResourceManager.GetString("Tool.Information.Main.DriveRemoveCheck"), EnumButtonType.YesNo);
                         switch (result)
@@ -85,17 +72,8 @@ namespace Taltero.SPS2012.Tool.UI.Forms
                         // works keep running while it is open. A work can start analysing between
                         // the first pass and the user's answer. If it has, logout is refused
                         // before any path is replaced.
-                        foreach (IWorkIO work in WorkManager.Instance.WorkList)
-                        {
-                            if (work.SourcePath.First().ToString().ToLower() != mappedDriveName.ToLower() && work.DestPath.First().ToString().ToLower() != mappedDriveName.ToLower())
-                                continue;
-
-                            if (work.WorkState == EnumWorkState.WaitAnalysis || work.WorkState == EnumWorkState.Analysising)
-                            {
-                                MessageHelper.Instance.ToolTipMessage(this.btnShowLogin, ToolTipIcon.None, string.Empty, ResourceManager.GetString("Tool.Display.Main.NetWorkDriveUsedError"), 3000, new Point(0, -40));
-                                return;
-                            }
-                        }
+                        if (MappedDriveInAnalysis(mappedDriveName))
+                            return;
 
                         foreach (IWorkIO work in WorkManager.Instance.WorkList)
                         {
@@ -141,6 +119,30 @@ namespace Taltero.SPS2012.Tool.UI.Forms
                 ExceptionManager.Publish(ex);
             }
 
+        }
+
+        /// <summary>
+        /// True, after a tooltip on the login button, when a work whose source or destination is on
+        /// the mapped drive is waiting for analysis or analysing.
+        /// </summary>
+        private bool MappedDriveInAnalysis(string mappedDriveName)
+        {
+            foreach (IWorkIO work in WorkManager.Instance.WorkList)
+            {
+                // Only the first character of each path is compared with the drive
+                // letter, case-insensitively. A UNC path or a relative path is
+                // therefore never counted as being on the mapped drive, unless its
+                // first character happens to match the letter.
+                if (work.SourcePath.First().ToString().ToLower() != mappedDriveName.ToLower() && work.DestPath.First().ToString().ToLower() != mappedDriveName.ToLower())
+                    continue;
+
+                if (work.WorkState == EnumWorkState.WaitAnalysis || work.WorkState == EnumWorkState.Analysising)
+                {
+                    MessageHelper.Instance.ToolTipMessage(this.btnShowLogin, ToolTipIcon.None, string.Empty, ResourceManager.GetString("Tool.Display.Main.NetWorkDriveUsedError"), 3000, new Point(0, -40));
+                    return true;
+                }
+            }
+            return false;
         }
         #endregion
 
