@@ -84,10 +84,10 @@ namespace Taltero.SPS2012.Tool.UI.Forms
                         this.btnDown.Enabled = false;
 
                         // Selects the first finished work before the run starts. If no work is in
-                        // the Finish state, otherWork is null, the next line throws, and the catch
-                        // below ends the click quietly.
+                        // the Finish state, the selection stays, and the run still gives the
+                        // buttons back.
                         IWork otherWork = WorkManager.Instance.WorkList.Where(x => x.WorkState == EnumWorkState.Finish).FirstOrDefault();
-                        int selectedIndex = lbxWorkState.Items.Cast<string>().ToList().IndexOf(otherWork.WorkName);
+                        int selectedIndex = otherWork == null ? lbxWorkState.SelectedIndex : lbxWorkState.Items.Cast<string>().ToList().IndexOf(otherWork.WorkName);
 
                         lbxWorkState.SelectedIndex = selectedIndex;
 

@@ -762,11 +762,10 @@ namespace Taltero.SPS2012.Tool.UI.Forms
                         this.btnUp.Enabled = false;
                         this.btnDown.Enabled = false;
 
-                        // If no work is Ready, firstWork is null and the next line throws. The
-                        // outer catch swallows that, so nothing starts and DisplayStart is
-                        // skipped.
+                        // If no work is Ready, the selection stays, and the batch still gives the
+                        // buttons back.
                         IWork firstWork = WorkManager.Instance.WorkList.Where(x => x.WorkState == EnumWorkState.Ready).FirstOrDefault();
-                        int nowIndex = lbxWorkState.Items.Cast<string>().ToList().IndexOf(firstWork.WorkName);
+                        int nowIndex = firstWork == null ? lbxWorkState.SelectedIndex : lbxWorkState.Items.Cast<string>().ToList().IndexOf(firstWork.WorkName);
                         this.lbxWorkState.SelectedIndex = nowIndex;
 
                         WorkManager.Instance.AnalysisSingle(() =>

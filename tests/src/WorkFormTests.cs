@@ -276,6 +276,25 @@ public class WorkFormTests : IDisposable
         Press(main, "tbtnStart");
         Until(() => work.WorkState == EnumWorkState.ExecuteComplete && work.WorkThread == null);
         Assert.Equal("a.txt,c.bin,sub/,sub/나.txt", Tree(Dst));
+
+        // In the other-process mode a start with no analysed work, and an analysis with no ready
+        // work, give the order buttons back.
+        var options = Taltero.FS2012.Common.OptionManager.Instance;
+        EnumWorkType workType = options.WorkType;
+        options.WorkType = EnumWorkType.OtherProcess;
+        try
+        {
+            foreach (string button in new[] { "tbtnStart", "tbtnSearch" })
+            {
+                Until(() => Get<Button>(main, button).Enabled);
+                Press(main, button);
+                Until(() => Get<Button>(main, "btnUp").Enabled && Get<Button>(main, "btnDown").Enabled);
+            }
+        }
+        finally
+        {
+            options.WorkType = workType;
+        }
     }
 
     [Fact]
