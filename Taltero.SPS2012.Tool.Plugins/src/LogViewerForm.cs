@@ -173,9 +173,8 @@ namespace Taltero.SPS2012.Tool.Plugins
         {
             try
             {
-                // When the base constructor cleared WorkNames, Concat throws here. The error is
-                // reported and no extra work nodes are added.
-                this.WorkNames = this.WorkNames.Concat(workNames).ToArray();
+                // When the base constructor cleared WorkNames, the passed names stand alone.
+                this.WorkNames = (this.WorkNames ?? new string[0]).Concat(workNames).ToArray();
 
                 foreach (DataTable data in DataTableList)
                 {
@@ -507,9 +506,9 @@ namespace Taltero.SPS2012.Tool.Plugins
         }
 
         /// <summary>
-        /// Double-click behaviour depends on the node tag. A group tag reloads from Path. A single
-        /// tag opens a tab. A string tag (a date folder) loads that folder's tables. The two root
-        /// nodes refresh their children.
+        /// Double-click behaviour depends on the node tag. The custom root's group tag reloads from
+        /// Path; the groups below it keep their files. A single tag opens a tab. A string tag (a date
+        /// folder) loads that folder's tables. The two root nodes refresh their children.
         /// </summary>
         private void trvExplorer_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
@@ -1056,7 +1055,7 @@ namespace Taltero.SPS2012.Tool.Plugins
 
         /// <summary>
         /// Only the third root node ("CustomNode") is filled from Path. The other two root nodes
-        /// are ignored.
+        /// and the group nodes below it are ignored.
         /// </summary>
         private void InitNodeRender(TreeNode Node)
         {
@@ -1064,7 +1063,7 @@ namespace Taltero.SPS2012.Tool.Plugins
             {
                 return;
             }
-            else if (Node.Index == 2)
+            else if (Node.Index == 2 && Node.Parent == null)
             {
                 // With no path chosen, a plain placeholder node is shown. Because it has no tag,
                 // double-clicking it does nothing.
@@ -1330,6 +1329,8 @@ namespace Taltero.SPS2012.Tool.Plugins
             if (LogTab.SelectedTab != null && grdLogs.DataSource != null)
             {
                 SingleNodeTag obj = LogTab.SelectedTab.Tag as SingleNodeTag;
+                // Tabs of grouped or date-folder tables carry UpdateLock and are not refreshed.
+                if (obj.UpdateLock) return;
                 if (obj.Data != null)
                 {
                     // The folder is re-read and the table is picked by Name. If no table has that

@@ -94,6 +94,12 @@ public class LogViewerTests : IDisposable
         DoubleClick(Tree.Nodes[0].Nodes[0]);
         Assert.Equal(new[] { "display failed", "ProgramStart" }, Column("Message").OrderBy(x => x));
         Assert.Equal(new[] { "FX-Sync", "K_W" }, Tabs.TabPages.Cast<TabPage>().Select(t => t.Text).OrderBy(x => x));
+
+        // A day with the work's rows but none of the program's own.
+        foreach (string file in Directory.GetFiles(root, "*FX-Sync.log", SearchOption.AllDirectories))
+            File.Delete(file);
+        using (var alone = new LogViewerForm(new[] { "K_W" }))
+            Assert.Equal(new[] { "K_W" }, Texts(((TreeView)typeof(LogViewerForm).GetField("trvExplorer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(alone)).Nodes[0]));
     }
 
     [Fact]
@@ -131,15 +137,19 @@ public class LogViewerTests : IDisposable
     [Fact]
     public void CustomFolderListsItsLogFilesAndGroupsThemByLogType()
     {
+        LogManager.WriteLog(LogType.SYS, "logout", "WorkName=FX-Sync");
         viewer.Path = root;
         TreeNode custom = Tree.Nodes[2];
         DoubleClick(custom);
-        Assert.Equal(new[] { "E_FX-Sync.log", "E_K_W.log", "N_FX-Sync.log", "N_K_W.log" }, Texts(custom).OrderBy(x => x));
+        Assert.Equal(new[] { "E_FX-Sync.log", "E_K_W.log", "N_FX-Sync.log", "N_K_W.log", "O_FX-Sync.log" }, Texts(custom).OrderBy(x => x));
 
         Tree.SelectedNode = custom;
         Click("ByLogTypeToolStripMenuItem");
-        Assert.Equal(new[] { "E", "N" }, Texts(custom).OrderBy(x => x));
-        Assert.All(custom.Nodes.Cast<TreeNode>(), group => Assert.Equal(2, group.Nodes.Count));
+        Assert.Equal(new[] { "E", "N", "O" }, Texts(custom).OrderBy(x => x));
+        // A group, whatever its place, keeps its own files when double-clicked.
+        foreach (TreeNode group in custom.Nodes)
+            DoubleClick(group);
+        Assert.Equal(new[] { 2, 2, 1 }, custom.Nodes.Cast<TreeNode>().OrderBy(x => x.Text).Select(x => x.Nodes.Count));
     }
 
     [Fact]
@@ -169,6 +179,9 @@ public class LogViewerTests : IDisposable
         Click("LogTypeFToolStripMenuItem");
         Assert.Equal(new[] { "E", "N" }, Texts(work).OrderBy(x => x));
         DoubleClick(work.Nodes.Cast<TreeNode>().Single(n => n.Text == "N"));
+        Assert.Equal(new[] { "analysis start", "analysed" }, Column("Message"));
+        // A group's tab is not refreshed: it keeps its rows.
+        Click("UpdateToolStripMenuItem");
         Assert.Equal(new[] { "analysis start", "analysed" }, Column("Message"));
 
         Click("GroupDisabledFToolStripMenuItem");
