@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Reflection;
 using System.IO;
+using System.Text.RegularExpressions;
 namespace Taltero.FS2012.Common
 {
     [Serializable]
@@ -28,31 +29,40 @@ namespace Taltero.FS2012.Common
         /// <summary>
         /// Reading reformats the stored code and writes the result back into the field: line breaks
         /// go after braces and semicolons, runs of spaces shrink to one and blank lines are
-        /// dropped. Example: "a; b;" reads back as "a;\r\n b;\r\n".
+        /// dropped. Example: "a; b;" reads back as "a;\r\n b;\r\n". String and character
+        /// literals are kept as they are.
         /// </summary>
         public String SourceCode
         {
             get
             {
-                m_SourceCode =  m_SourceCode.Replace("};", "};\r\n")
-                                            .Replace("{", "\r\n{\r\n")
-                                            .Replace("}", "}\r\n")
-                                            .Replace(";", ";\r\n");
-
-                while (m_SourceCode.Contains("  "))
+                // Split keeps the literals it matches at the odd places.
+                string[] parts = Regex.Split(m_SourceCode, "(@\"(?:[^\"]|\"\")*\"|\"(?:[^\"\\\\]|\\\\.)*\"|'(?:[^'\\\\]|\\\\.)')");
+                for (int i = 0; i < parts.Length; i += 2)
                 {
-                    m_SourceCode = m_SourceCode.Replace("  ", " ");
-                }
+                    m_SourceCode = parts[i];
+                    m_SourceCode =  m_SourceCode.Replace("};", "};\r\n")
+                                                .Replace("{", "\r\n{\r\n")
+                                                .Replace("}", "}\r\n")
+                                                .Replace(";", ";\r\n");
 
-                while (m_SourceCode.Contains("\r\n\r\n"))
-                {
-                    m_SourceCode = m_SourceCode.Replace("\r\n\r\n", "\r\n");
-                }
+                    while (m_SourceCode.Contains("  "))
+                    {
+                        m_SourceCode = m_SourceCode.Replace("  ", " ");
+                    }
 
-                while (m_SourceCode.Contains("\n\n"))
-                {
-                    m_SourceCode = m_SourceCode.Replace("\n\n", "\n");
+                    while (m_SourceCode.Contains("\r\n\r\n"))
+                    {
+                        m_SourceCode = m_SourceCode.Replace("\r\n\r\n", "\r\n");
+                    }
+
+                    while (m_SourceCode.Contains("\n\n"))
+                    {
+                        m_SourceCode = m_SourceCode.Replace("\n\n", "\n");
+                    }
+                    parts[i] = m_SourceCode;
                 }
+                m_SourceCode = string.Concat(parts);
 
                 return m_SourceCode;
             }

@@ -344,7 +344,8 @@ public class IOTests : IDisposable
     public void ScriptRules_RunTheirScriptWhenAlwaysProgressOrWorkStateHolds()
     {
         var scripts = RuleOptions.Instance.DynamicScriptItemList;
-        scripts.Add(new OptionDynamicScriptItem("Always", new Script("File.WriteAllText(\"" + root + "/always\", new MailAddress(\"a@b.c\").Host);")));
+        // Its text literal keeps its semicolon, braces and double space.
+        scripts.Add(new OptionDynamicScriptItem("Always", new Script("File.WriteAllText(\"" + root + "/always\", new MailAddress(\"a@b.c\").Host + \"; {  }\");")));
         scripts.Add(new OptionDynamicScriptItem("Progress", new Script("File.WriteAllText(\"" + root + "/progress\", Keys.A.ToString());")));
         // SmtpClient, as in the seeded SendMail script, is obsolete in Mono's System.dll.
         scripts.Add(new OptionDynamicScriptItem("Synced", new Script("SmtpClient smtp = new SmtpClient(); File.WriteAllText(\"" + root + "/synced\", \"done\");")));
@@ -363,7 +364,7 @@ public class IOTests : IDisposable
                 scriptRule(Fn<ConditionDynamicWorkState>("type.synced", "ArgumentConditionDynamicWorkStateOption"), "Synced"));
 
             Until(() => File.Exists(Path.Combine(root, "always")));
-            Assert.Equal("b.c", File.ReadAllText(Path.Combine(root, "always")));
+            Assert.Equal("b.c; {  }", File.ReadAllText(Path.Combine(root, "always")));
             Assert.False(File.Exists(Path.Combine(root, "progress")));
             Analyse(work);
             Until(() => File.Exists(Path.Combine(root, "progress")));
