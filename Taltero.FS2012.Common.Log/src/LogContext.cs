@@ -69,7 +69,16 @@ namespace Taltero.FS2012.Common.Log
 
         private static LogContext m_logContext = null;
 
-        private List<string> Keys = new List<string>();
+        /// <summary>
+        /// The names set in this logical call flow, kept in the call context beside their values.
+        /// The list is replaced, never changed, so a flow started from here keeps its own.
+        /// </summary>
+        private List<string> Keys
+        {
+            get { return (System.Runtime.Remoting.Messaging.CallContext.LogicalGetData(KEY_LOG_CONTEXT_KEYS) as List<string>) ?? new List<string>(); }
+        }
+
+        private const string KEY_LOG_CONTEXT_KEYS = "KEY_LOG_CONTEXT_KEYS";
         
         public string ContextValues
         {
@@ -110,9 +119,8 @@ namespace Taltero.FS2012.Common.Log
         }
 
         /// <summary>
-        /// One shared instance for the whole process. The values live in the call context, so each
-        /// logical call flow sees its own values, but the Keys list that tracks names is shared by
-        /// every thread.
+        /// One shared instance for the whole process. The values and the Keys list that tracks
+        /// their names live in the call context, so each logical call flow sees its own.
         /// </summary>
         public static LogContext Current
         {
@@ -137,13 +145,13 @@ namespace Taltero.FS2012.Common.Log
         /// </summary>
         public virtual void Clear()
         {
-            // Only names set through this instance are freed. Slots written directly to
-            // CallContext are left as they are.
+            // Only names set through this instance in this call flow are freed. Slots written
+            // directly to CallContext are left as they are.
             foreach (string s in Keys)
             {
                 System.Runtime.Remoting.Messaging.CallContext.FreeNamedDataSlot(s);
             }
-            Keys.Clear();
+            System.Runtime.Remoting.Messaging.CallContext.FreeNamedDataSlot(KEY_LOG_CONTEXT_KEYS);
         }
 
         public virtual object GetValue(string key)
@@ -172,7 +180,7 @@ namespace Taltero.FS2012.Common.Log
                 // when its value is later set to null.
                 if (!Keys.Contains(key))
                 {
-                    Keys.Add(key);
+                    System.Runtime.Remoting.Messaging.CallContext.LogicalSetData(KEY_LOG_CONTEXT_KEYS, new List<string>(Keys) { key });
                 }
 
                 // Logical call-context data flows into work started from this call, such as async

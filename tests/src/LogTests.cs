@@ -29,6 +29,18 @@ public class LogTests
     }
 
     [Fact]
+    public void ContextClear_LeavesTheValuesOfOtherThreads()
+    {
+        LogContext.Current.UserID = "LogTests";
+        var other = new System.Threading.Thread(() => { LogContext.Current.WebPage = "page"; LogContext.Current.Clear(); });
+        other.Start();
+        other.Join();
+        Assert.Contains(LogContext.KEY_EXT_LOG_USERID + "=LogTests&", LogContext.Current.ContextValues);
+        LogContext.Current.Clear();
+        Assert.Equal(string.Empty, LogContext.Current.UserID);
+    }
+
+    [Fact]
     public void PublishedException_IsOneRowOfTheFxSyncErrorFile()
     {
         string message = "boom" + Guid.NewGuid().ToString("N");
