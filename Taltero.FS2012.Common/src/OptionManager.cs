@@ -256,7 +256,7 @@ namespace Taltero.FS2012.Common
         public Type CurrentType { get { return m_CurrentType; } set { m_CurrentType = value; } }
         /// <summary>
         /// Stored by full name. On load, the name is looked up only in the assembly that defines
-        /// IIO; if no type matches, CurrentType becomes null and the getter throws.
+        /// IIO; if no type matches, CurrentType keeps its default.
         /// </summary>
         public string CurrentTypeString
         {
@@ -264,7 +264,7 @@ namespace Taltero.FS2012.Common
             set
             {
                 Type type = Assembly.GetAssembly(typeof(IIO)).GetTypes().Where(x => x.FullName == value).FirstOrDefault();
-                m_CurrentType = type;
+                m_CurrentType = type ?? m_CurrentType;
             }
         }
 
@@ -337,7 +337,7 @@ namespace Taltero.FS2012.Common
         }
 
         /// <summary>
-        /// Overwrites Options.xml. Any write error is swallowed, so a failed save leaves no sign.
+        /// Overwrites Options.xml. A write error reaches the caller.
         /// </summary>
         public void Serialize()
         {
@@ -359,6 +359,7 @@ namespace Taltero.FS2012.Common
                 {
                     stream.Close();
                 }
+                throw;
             }
         }
 

@@ -246,8 +246,9 @@ namespace Taltero.SPS2012.Tool.UI.Core
             }
             catch (Exception ex)
             {
-                // Write errors are swallowed and encryption still runs over whatever was written.
+                // A write error reaches the caller, and what was written is not encrypted.
                 if (serializeStream != null) serializeStream.Close();
+                throw;
             }
 
             // Xml to Enc

@@ -32,6 +32,10 @@ public class CommonTests
             Assert.Equal(EnumDefaultActionType.MOVE, loaded.DefaultActionType);
             Assert.Equal("System.Net", loaded.UsingList.Last().Key);
             Assert.Equal(typeof(IIO), loaded.CurrentType);
+
+            // A stored type name that the IIO assembly does not hold keeps the default type.
+            File.WriteAllText(OptionManager.OptionFilePath, File.ReadAllText(OptionManager.OptionFilePath).Replace(typeof(IIO).FullName + "<", "Gone.IIO<"));
+            Assert.Equal(typeof(IIO), OptionManager.DeSerialize().CurrentType);
         }
         finally
         {
